@@ -1,0 +1,529 @@
+namespace GALROLOR
+{
+    using DevComponents.DotNetBar;
+    using DevComponents.DotNetBar.Controls;
+    using DevComponents.DotNetBar.SuperGrid;
+    using Ini;
+    using NPOI.HSSF.UserModel;
+    using NPOI.HSSF.Util;
+    using NPOI.SS.UserModel;
+    using HCCommPortLib;
+    using SqlLiteHelper;
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Drawing;
+    using System.IO.Ports;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+
+    public partial class FormMain : Office2007Form
+    {
+        public void SetLedEnbale(bool m_bEnable)
+        {
+            if (m_bEnable)
+            {
+                LabelItem item = (LabelItem)this.dotNetBarManager1.Bars["barBottom"].Items["lStatus"];
+                item.Image = Properties.Resources.Success;
+                ButtonItem subItem = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[2];
+                subItem.Enabled = true;
+                ButtonItem item3 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[0];
+                item3.Enabled = false;
+                ButtonItem item4 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[1];
+                item4.Enabled = false;
+                ButtonItem item5 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[4];
+                item5.Text = "连接串口:" + this.m_sComPortTip;
+                this.PlayDeviceStatus();
+                if (this.m_tCurSysConfig.m_uTestItem550 == 1)
+                {
+                    this.m_550RT.BackgroundStyle.BackColor = Color.Transparent;
+                    this.m_550RT.Text = "";
+                    this.m_550RT.Refresh();
+                }
+                if (this.m_tCurSysConfig.m_uTestItem850 == 1)
+                {
+                    this.m_850RT.BackgroundStyle.BackColor = Color.Transparent;
+                    this.m_850RT.Text = "";
+                    this.m_850RT.Refresh();
+                }
+                if (this.m_tCurSysConfig.m_uTestItem940 == 1)
+                {
+                    this.m_940RT.BackgroundStyle.BackColor = Color.Transparent;
+                    this.m_940RT.Text = "";
+                    this.m_940RT.Refresh();
+                }
+            }
+            else
+            {
+                this.m_sComPortTip = "无";
+                LabelItem item2 = (LabelItem)this.dotNetBarManager1.Bars["barBottom"].Items["lStatus"];
+                item2.Image = Properties.Resources.Fail;
+                ButtonItem item6 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[2];
+                item6.Enabled = false;
+                ButtonItem item7 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[0];
+                item7.Enabled = true;
+                ButtonItem item8 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[1];
+                item8.Enabled = true;
+                ButtonItem item9 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[4];
+                item9.Text = "连接串口:" + this.m_sComPortTip;
+                if (this.m_tCurSysConfig.m_uTestItem550 == 1)
+                {
+                    this.m_550RT.BackgroundStyle.BackColor = Color.Gray;
+                    this.m_550RT.Text = "";
+                    this.m_550RT.Refresh();
+                }
+                if (this.m_tCurSysConfig.m_uTestItem850 == 1)
+                {
+                    this.m_850RT.BackgroundStyle.BackColor = Color.Gray;
+                    this.m_850RT.Text = "";
+                    this.m_850RT.Refresh();
+                }
+                if (this.m_tCurSysConfig.m_uTestItem940 == 1)
+                {
+                    this.m_940RT.BackgroundStyle.BackColor = Color.Gray;
+                    this.m_940RT.Text = "";
+                    this.m_940RT.Refresh();
+                }
+                this.m_PlayMaterial.Text = "";
+                this.m_PlayMaterial.BackColor = Color.Gray;
+            }
+        }
+
+        private void OnProgramStarted(object state, bool timeout)
+        {
+            this.notifyIcon1.Visible = false;
+            base.Show();
+            base.WindowState = FormWindowState.Normal;
+        }
+
+        private void FormMain_Resize(object sender, EventArgs e)
+        {
+            if (base.WindowState == FormWindowState.Maximized)
+            {
+                base.SuspendLayout();
+                this.LayoutPanel();
+                this.ResizeControl();
+                this.HidGridColumns();
+                this.LayoutBottom();
+                base.ResumeLayout();
+            }
+            else if (base.WindowState == FormWindowState.Normal)
+            {
+                if (this.m_bIsInitFlag)
+                {
+                    base.SuspendLayout();
+                    this.LayoutPanel();
+                    this.ResizeControl();
+                    this.HidGridColumns();
+                    this.LayoutBottom();
+                    base.ResumeLayout();
+                }
+            }
+        }
+
+        private void notifyIcon1_DoubleClick(object sender, EventArgs e)
+        {
+            if (base.WindowState == FormWindowState.Minimized)
+            {
+                this.Show();
+                base.WindowState = FormWindowState.Normal;
+                this.notifyIcon1.Visible = false;
+                base.ShowInTaskbar = true;
+                this.m_bTaskFlag = true;
+            }
+        }
+
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.m_bCloseWndFlag = true;
+            this.notifyIcon1.Visible = false;
+            this.m_bCommInitFlag = false;
+            this.ShutCommPort();
+            this.m_tComDataMgr.FreeComDataMsgLoopThread();
+        }
+
+        private void ReadIniConfig()
+        {
+            IniFile file = new IniFile(AppDomain.CurrentDomain.BaseDirectory + @"SystemConfig.ini");
+            this.m_sPassword = file.IniReadValue("DECCODEREC", "PwdCode");
+            this.g_sRegisterCode = file.IniReadValue("License", "code");
+            this.m_tCurSysConfig.m_uTestItem550 = ushort.Parse(file.IniReadValue("TESTCURCONFIG", "TESTITEM550"));
+            this.m_tCurSysConfig.m_uTestItem850 = ushort.Parse(file.IniReadValue("TESTCURCONFIG", "TESTITEM850"));
+            this.m_tCurSysConfig.m_uTestItem940 = ushort.Parse(file.IniReadValue("TESTCURCONFIG", "TESTITEM940"));
+            this.m_tCurSysConfig.m_uWaveLimitUp550 = float.Parse(file.IniReadValue("TESTCURCONFIG", "TESTUP550"));
+            this.m_tCurSysConfig.m_uWaveLimitDown550 = float.Parse(file.IniReadValue("TESTCURCONFIG", "TESTDOWN550"));
+            this.m_tCurSysConfig.m_uWaveLimitUp850 = float.Parse(file.IniReadValue("TESTCURCONFIG", "TESTUP850"));
+            this.m_tCurSysConfig.m_uWaveLimitDown850 = float.Parse(file.IniReadValue("TESTCURCONFIG", "TESTDOWN850"));
+            this.m_tCurSysConfig.m_uWaveLimitUp940 = float.Parse(file.IniReadValue("TESTCURCONFIG", "TESTUP940"));
+            this.m_tCurSysConfig.m_uWaveLimitDown940 = float.Parse(file.IniReadValue("TESTCURCONFIG", "TESTDOWN940"));
+            this.m_tCurSysConfig.m_uTestMode = ushort.Parse(file.IniReadValue("TESTCURCONFIG", "TESTMODE"));
+            this.m_tCurSysConfig.m_uPassNum = ushort.Parse(file.IniReadValue("TESTCURCONFIG", "TESTPASSNUM"));
+            this.m_tCurSysConfig.m_uFailNum = ushort.Parse(file.IniReadValue("TESTCURCONFIG", "TESTFAILNUM"));
+            this.m_tCurSysConfig.m_uWaveOffset = float.Parse(file.IniReadValue("TESTCURCONFIG", "TESTOFFSETV"));
+            this.m_tCurSysConfig.m_uTotalNum = ushort.Parse(file.IniReadValue("TESTCURCONFIG", "TESTTOTALNUM"));
+        }
+
+        public bool ReadListItemFromsSqlLite(ref List<ExcelData> m_ExeclList, ref uint m_uSuccessNum, ref uint m_uFailNum)
+        {
+            bool flag = false;
+            if (m_ExeclList == null)
+            {
+                return flag;
+            }
+            m_ExeclList.Clear();
+            HCOperaDB db = new HCOperaDB();
+            uint num = 1;
+            DataSet dataSet = db.QueryDataItem();
+            if (dataSet == null)
+            {
+                return flag;
+            }
+            if (dataSet.Tables.Count <= 0)
+            {
+                return flag;
+            }
+            if (dataSet.Tables[0].Rows.Count > 0)
+            {
+                for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
+                {
+                    ExcelData item = new ExcelData();
+                    item.m_uNO = (uint)(i + 1);
+                    if (dataSet.Tables[0].Rows[i]["Tst_VA"] != DBNull.Value)
+                    {
+                        item.m_fTestValueA = float.Parse(dataSet.Tables[0].Rows[i]["Tst_VA"].ToString());
+                    }
+                    if (dataSet.Tables[0].Rows[i]["Tst_VB"] != DBNull.Value)
+                    {
+                        item.m_fTestValueB = float.Parse(dataSet.Tables[0].Rows[i]["Tst_VB"].ToString());
+                    }
+                    if (dataSet.Tables[0].Rows[i]["Tst_VC"] != DBNull.Value)
+                    {
+                        item.m_fTestValueC = float.Parse(dataSet.Tables[0].Rows[i]["Tst_VC"].ToString());
+                    }
+                    if (dataSet.Tables[0].Rows[i]["Tst_Pass"] != DBNull.Value)
+                    {
+                        item.m_bPass = byte.Parse(dataSet.Tables[0].Rows[i]["Tst_Pass"].ToString());
+                    }
+                    if (item.m_bPass == 16)
+                    {
+                        m_uSuccessNum++;
+                    }
+                    else
+                    {
+                        m_uFailNum++;
+                    }
+                    if (dataSet.Tables[0].Rows[i]["Tst_Tm"] != DBNull.Value)
+                    {
+                        item.m_cDateTm = dataSet.Tables[0].Rows[i]["Tst_Tm"].ToString();
+                    }
+                    item.m_uNO = num;
+                    num++;
+                    m_ExeclList.Add(item);
+                    flag = true;
+                }
+                this.m_FailNumber.Text = m_uFailNum.ToString();
+                this.m_SuccessNumber.Text = m_uSuccessNum.ToString();
+                this.m_TotalNumber.Text = (m_uFailNum + m_uSuccessNum).ToString();
+                return flag;
+            }
+            return flag;
+        }
+
+        private void XBttonCellPaint(object sender, BeforeCellPaintEventArgs e)
+        {
+            DataGridViewButtonXColumn column = sender as DataGridViewButtonXColumn;
+            if (column != null)
+            {
+                column.ColorTable = eButtonColor.OrangeWithBackground;
+            }
+        }
+
+        private void XButtonClick(object sender, EventArgs e)
+        {
+            DataGridViewButtonXCell cell = this.LessonGridCtrl.CurrentCell as DataGridViewButtonXCell;
+            if (cell != null)
+            {
+                string str = "";
+                DataGridViewRow row = this.LessonGridCtrl.Rows[cell.RowIndex];
+                if (!row.IsNewRow)
+                {
+                    if (row != null)
+                    {
+                        this.LessonGridCtrl.Rows.Remove(row);
+                    }
+                    str = row.Cells[5].Value.ToString();
+                    this.DelteDBItemByTime(str);
+                    this.DelteListItemByTime(str);
+                    this.RefreshDataItem();
+                    this.LessonGridCtrl.InvalidateColumn(cell.ColumnIndex);
+                    this.ResetListItem();
+                }
+            }
+        }
+
+        public void ResetListItem()
+        {
+            int num2;
+            int rowCount = this.LessonGridCtrl.RowCount;
+            if (rowCount > 1)
+            {
+                num2 = this.LessonGridCtrl.RowCount - 1;
+            }
+            else
+            {
+                num2 = 0;
+            }
+            int index = 0;
+            while (index < num2)
+            {
+                this.LessonGridCtrl.Rows[index].Cells[0].Value = (index + 1).ToString();
+                index++;
+            }
+        }
+
+        private void XGridInitialize()
+        {
+            DataGridViewButtonXColumn column = this.LessonGridCtrl.Columns[6] as DataGridViewButtonXColumn;
+            if (column != null)
+            {
+                column.Style = eDotNetBarStyle.OfficeXP;
+                if ((Program.m_tUser.m_iUsrRole & 1) == 1)
+                {
+                    column.Enabled = true;
+                }
+                else
+                {
+                    column.Enabled = false;
+                }
+                column.UseColumnTextForButtonValue = false;
+                column.BeforeCellPaint += new EventHandler<BeforeCellPaintEventArgs>(this.XBttonCellPaint);
+                column.Click += new EventHandler<EventArgs>(this.XButtonClick);
+            }
+        }
+
+        public void LoadItemToSuperGrid(ref List<ExcelData> m_ExeclList)
+        {
+            this.LessonGridCtrl.RowHeadersVisible = false;
+            this.LessonGridCtrl.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            this.LessonGridCtrl.RowsDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            this.XGridInitialize();
+            this.LessonGridCtrl.ReadOnly = true;
+            for (int i = 0; i < 7; i++)
+            {
+                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.LessonGridCtrl.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+                this.LessonGridCtrl.Columns[i].ReadOnly = false;
+                this.LessonGridCtrl.Columns[i].ReadOnly = true;
+                this.LessonGridCtrl.Columns[i].ReadOnly = true;
+                this.LessonGridCtrl.Columns[i].ReadOnly = true;
+                this.LessonGridCtrl.Columns[i].ReadOnly = true;
+                this.LessonGridCtrl.Columns[i].ReadOnly = true;
+                this.LessonGridCtrl.Columns[i].ReadOnly = false;
+            }
+            this.LessonGridCtrl.Rows.Clear();
+            foreach (ExcelData data in m_ExeclList)
+            {
+                string str;
+                string str2;
+                string str3;
+                if (data.m_fTestValueA != 255f)
+                {
+                    str = string.Format("{0:P1}", (float)(data.m_fTestValueA / 100f));
+                }
+                else
+                {
+                    str = "--";
+                }
+                if (data.m_fTestValueB != 255f)
+                {
+                    str2 = string.Format("{0:P1}", (float)(data.m_fTestValueB / 100f));
+                }
+                else
+                {
+                    str2 = "--";
+                }
+                if (data.m_fTestValueC != 255f)
+                {
+                    str3 = string.Format("{0:P1}", (float)(data.m_fTestValueC / 100f));
+                }
+                else
+                {
+                    str3 = "--";
+                }
+                DataGridViewRow dataGridViewRow = new DataGridViewRow();
+                dataGridViewRow.CreateCells(this.LessonGridCtrl);
+                dataGridViewRow.Cells[0].Value = data.m_uNO;
+                dataGridViewRow.Cells[1].Value = str;
+                dataGridViewRow.Cells[2].Value = str2;
+                dataGridViewRow.Cells[3].Value = str3;
+                if ((data.m_bPass & 1) == 1)
+                {
+                    dataGridViewRow.Cells[1].Style.ForeColor = Color.Red;
+                }
+                if ((data.m_bPass & 2) == 2)
+                {
+                    dataGridViewRow.Cells[2].Style.ForeColor = Color.Red;
+                }
+                if ((data.m_bPass & 4) == 4)
+                {
+                    dataGridViewRow.Cells[3].Style.ForeColor = Color.Red;
+                }
+                dataGridViewRow.Cells[4].Value = (data.m_bPass == 16) ? "合格" : "不合格";
+                if (data.m_bPass != 16)
+                {
+                    dataGridViewRow.Cells[4].Style.ForeColor = Color.Red;
+                }
+                dataGridViewRow.Cells[5].Value = data.m_cDateTm.ToString();
+                dataGridViewRow.Cells[6].Value = "删除";
+                dataGridViewRow.Cells[6].Tag = data.m_uNO;
+                this.LessonGridCtrl.Rows.Add(dataGridViewRow);
+            }
+            if (this.LessonGridCtrl.Rows.Count > 0)
+            {
+                this.LessonGridCtrl.FirstDisplayedScrollingRowIndex = this.LessonGridCtrl.Rows.Count - 1;
+            }
+        }
+
+        private static ICellStyle Getcellstyle(IWorkbook wb, stylexls str)
+        {
+            ICellStyle style = wb.CreateCellStyle();
+            IFont font = wb.CreateFont();
+            font.FontHeightInPoints = 10;
+            font.FontName = "微软雅黑";
+            IFont font2 = wb.CreateFont();
+            font2.FontName = "微软雅黑";
+            IFont font3 = wb.CreateFont();
+            font3.Color = HSSFColor.BLUE.index;
+            font3.IsItalic = true;
+            font3.FontName = "微软雅黑";
+            style.BorderBottom = NPOI.SS.UserModel.BorderStyle.DOTTED;
+            style.BorderLeft = NPOI.SS.UserModel.BorderStyle.HAIR;
+            style.BorderRight = NPOI.SS.UserModel.BorderStyle.HAIR;
+            style.BorderTop = NPOI.SS.UserModel.BorderStyle.DOTTED;
+            style.BottomBorderColor = HSSFColor.BLUE.index;
+            style.TopBorderColor = HSSFColor.BLUE.index;
+            style.FillForegroundColor = HSSFColor.WHITE.index;
+            style.FillBackgroundColor = HSSFColor.BLUE.index;
+            style.Alignment = NPOI.SS.UserModel.HorizontalAlignment.LEFT;
+            style.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.CENTER;
+            style.WrapText = true;
+            style.Indention = 0;
+            switch (str)
+            {
+                case stylexls.头:
+                    style.SetFont(font);
+                    return style;
+
+                case stylexls.时间:
+                    {
+                        IDataFormat format = wb.CreateDataFormat();
+                        style.DataFormat = format.GetFormat("yyyy/mm/dd");
+                        style.SetFont(font2);
+                        return style;
+                    }
+                case stylexls.数字:
+                    style.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.00");
+                    style.SetFont(font2);
+                    return style;
+
+                case stylexls.钱:
+                    {
+                        IDataFormat format2 = wb.CreateDataFormat();
+                        style.DataFormat = format2.GetFormat("￥#,##0");
+                        style.SetFont(font2);
+                        return style;
+                    }
+                case stylexls.url:
+                    font3.Underline = 1;
+                    style.SetFont(font3);
+                    return style;
+
+                case stylexls.百分比:
+                    style.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.00%");
+                    style.SetFont(font2);
+                    return style;
+
+                case stylexls.中文大写:
+                    {
+                        IDataFormat format3 = wb.CreateDataFormat();
+                        style.DataFormat = format3.GetFormat("[DbNum2][$-804]0");
+                        style.SetFont(font2);
+                        return style;
+                    }
+                case stylexls.科学计数法:
+                    style.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.00E+00");
+                    style.SetFont(font2);
+                    return style;
+
+                case stylexls.默认:
+                    style.SetFont(font2);
+                    return style;
+            }
+            return style;
+        }
+
+        private void ShowConfig()
+        {
+            this.m_850Up.Text = this.m_tCurSysConfig.m_uWaveLimitUp550.ToString();
+            this.m_850RT.Text = "0";
+            this.m_850Down.Text = this.m_tCurSysConfig.m_uWaveLimitDown550.ToString();
+            this.m_550Up.Text = this.m_tCurSysConfig.m_uWaveLimitUp850.ToString();
+            this.m_550RT.Text = "0";
+            this.m_550Down.Text = this.m_tCurSysConfig.m_uWaveLimitDown850.ToString();
+            this.m_940Up.Text = this.m_tCurSysConfig.m_uWaveLimitUp940.ToString();
+            this.m_940RT.Text = "0";
+            this.m_940Down.Text = this.m_tCurSysConfig.m_uWaveLimitDown940.ToString();
+        }
+
+        private void ExportExcel_Click(object sender, EventArgs e)
+        {
+            this.ExportExcelItem();
+        }
+
+        private void ExportExcelItem()
+        {
+            if (this.m_ExeclList == null)
+            {
+                return;
+            }
+            if (this.m_ExeclList.Count > 0)
+            {
+                this.ExportDataExcel(ref this.m_ExeclList);
+            }
+        }
+
+        private void ExportDataExcel(ref List<ExcelData> m_ExeclList)
+        {
+            if (m_ExeclList != null)
+            {
+                DateTime now = DateTime.Now;
+                string s = "";
+                string format = "GM{0:D4}{1:D2}{2:D2}{3:D2}{4:D2}.xls";
+                string fileName = string.Format(format, new object[] { now.Year, now.Month, now.Day, now.Hour, now.Minute });
+                SaveFileDialog dialog = new SaveFileDialog();
+                dialog.Filter = "All Files(*.xls)|*.xls";
+                dialog.FileName = fileName;
+                DialogResult result = dialog.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    s = dialog.FileName;
+                }
+                else
+                {
+                    s = "";
+                }
+                if (!string.IsNullOrEmpty(s))
+                {
+                    this.CreateExcel(ref m_ExeclList, s, ref Program.m_tUser, ref this.m_tCurSysConfig, this.m_uSuccessTolNum, this.m_uFailTolNum);
+                }
+            }
+        }
+    }
+}

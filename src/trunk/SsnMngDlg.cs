@@ -1,0 +1,9 @@
+namespace DataDoWith
+{
+        public class SessionState
+        {
+                public uint m_uSocket;
+                public bool m_bActive;
+                public uint m_uSiteID;
+        }
+}
