@@ -22,7 +22,7 @@ namespace GALROLOR
            NPOI.SS.UserModel.ISheet m_Execlsheet = workbook.CreateSheet("Sheet1");//创建工作表
            NPOI.SS.UserModel.ICellStyle style = workbook.CreateCellStyle();
            NPOI.SS.UserModel.IFont font = workbook.CreateFont();
-           font.Color = NPOI.HSSF.Util.HSSFColor.RED.index;
+           font.Color = NPOI.HSSF.Util.HSSFColor.Red.Index;
            font.IsItalic =true;
            style.SetFont(font);
 
@@ -66,10 +66,10 @@ namespace GALROLOR
            NPOI.SS.UserModel.IRow m_InfoRow = m_Execlsheet.CreateRow(0);
            m_InfoRow.Height = 20 * 20;
            NPOI.SS.UserModel.ICell m_TestUserCell = m_InfoRow.CreateCell(0);
-           m_TestUserCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+           m_TestUserCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
            m_TestUserCell.SetCellValue("测试员");
            NPOI.SS.UserModel.ICell m_TestUserValueCell = m_InfoRow.CreateCell(1);
-           m_TestUserValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+           m_TestUserValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
            if (m_tUser.m_sUsrIDShow!=null)
                 m_TestUserValueCell.SetCellValue(m_tUser.m_sUsrIDShow.ToString());            
            else
@@ -80,7 +80,7 @@ namespace GALROLOR
            NPOI.SS.UserModel.IRow m_WaveInfoRow =m_Execlsheet.CreateRow(1);
            m_WaveInfoRow.Height = 20 * 20;
             NPOI.SS.UserModel.ICell m_WaveCell = m_WaveInfoRow.CreateCell(0);
-            m_WaveCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+            m_WaveCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
             m_WaveCell.SetCellValue("波段");
 
             string[] m_sTextWave = new string[m_uTestNum];
@@ -111,7 +111,7 @@ namespace GALROLOR
             for (i = 0; i < m_uTestNum;i++)
             {
                 NPOI.SS.UserModel.ICell m_WaveValueCell =m_WaveInfoRow.CreateCell(i + 1);
-                m_WaveValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+                m_WaveValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
                 m_WaveValueCell.SetCellValue(m_sTextWave[i]);
             }
             
@@ -119,26 +119,26 @@ namespace GALROLOR
           NPOI.SS.UserModel.IRow m_UpLimitInfoRow  =m_Execlsheet.CreateRow(2);
           m_UpLimitInfoRow.Height = 20 * 20;
           NPOI.SS.UserModel.ICell m_UpLimitCell= m_UpLimitInfoRow.CreateCell(0);
-          m_UpLimitCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+          m_UpLimitCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
           m_UpLimitCell.SetCellValue("上限");
 
           for (i = 0; i < m_uTestNum; i++)
           {
                NPOI.SS.UserModel.ICell m_UpLimitValueCell =m_UpLimitInfoRow.CreateCell(i + 1);
-               m_UpLimitValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+               m_UpLimitValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
                m_UpLimitValueCell.SetCellValue(m_UpLimit[i]);
           }
           /* 下限行 */
           NPOI.SS.UserModel.IRow m_DownLimitInfoRow  =m_Execlsheet.CreateRow(3);
           m_DownLimitInfoRow.Height = 20 * 20;
           NPOI.SS.UserModel.ICell m_DownLimitCell= m_DownLimitInfoRow.CreateCell(0);
-          m_DownLimitCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+          m_DownLimitCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
           m_DownLimitCell.SetCellValue("下限");
 
           for (i = 0; i < m_uTestNum; i++)
           {
               NPOI.SS.UserModel.ICell m_DownLimitValueCell = m_DownLimitInfoRow.CreateCell(i + 1);
-              m_DownLimitValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+              m_DownLimitValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
               m_DownLimitValueCell.SetCellValue(m_DownLimit[i]);
           }
           
@@ -147,33 +147,33 @@ namespace GALROLOR
           NPOI.SS.UserModel.IRow m_SuccessInfoRow  =m_Execlsheet.CreateRow(4);
           m_SuccessInfoRow.Height = 20 * 20;
           NPOI.SS.UserModel.ICell m_SuccessCell= m_SuccessInfoRow.CreateCell(0);
-          m_SuccessCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+          m_SuccessCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
           m_SuccessCell.SetCellValue("合格数");
 
           NPOI.SS.UserModel.ICell m_SuccessValueCell =m_SuccessInfoRow.CreateCell(1);
-          m_SuccessValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+          m_SuccessValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
           m_SuccessValueCell.SetCellValue(m_uPassNum.ToString());
           
            /* 不合格数 */
           NPOI.SS.UserModel.IRow m_FailInfoRow  = m_Execlsheet.CreateRow(5);
           m_FailInfoRow.Height = 20 * 20;
            NPOI.SS.UserModel.ICell m_FailCell = m_FailInfoRow.CreateCell(0);
-          m_FailCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+          m_FailCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
           m_FailCell.SetCellValue("不合格数");
 
           NPOI.SS.UserModel.ICell m_FailValueCell =m_FailInfoRow.CreateCell(1);
-          m_FailValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+          m_FailValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
           m_FailValueCell.SetCellValue(m_uFailNum.ToString());
 
            /* 总数 */
           NPOI.SS.UserModel.IRow m_TestRow =  m_Execlsheet.CreateRow(6);
           m_TestRow.Height = 20 * 20;
           NPOI.SS.UserModel.ICell m_TotalTestCell = m_TestRow.CreateCell(0);
-          m_TotalTestCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+          m_TotalTestCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
           m_TotalTestCell.SetCellValue("总数");
 
           NPOI.SS.UserModel.ICell m_TotalTestValueCell =m_TestRow.CreateCell(1);
-          m_TotalTestValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+          m_TotalTestValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
           m_TotalTestValueCell.SetCellValue((m_uFailNum + m_uPassNum).ToString());
 
 
@@ -181,26 +181,26 @@ namespace GALROLOR
           NPOI.SS.UserModel.IRow m_DataRow  = m_Execlsheet.CreateRow(8);
           m_DataRow.Height = 20 * 20;
           NPOI.SS.UserModel.ICell m_NoCell = m_DataRow.CreateCell(0);
-          m_NoCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+          m_NoCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
           m_NoCell.SetCellValue("NO");
 
 
           for (i = 0; i < m_uTestNum; i++)
           {
               NPOI.SS.UserModel.ICell m_SecondValueCell = m_DataRow.CreateCell(i + 1);
-              m_SecondValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+              m_SecondValueCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
               m_SecondValueCell.SetCellValue("透过率(" + m_sTextWave[i] + ")");
           }
 
 
           /* 结论 */
           NPOI.SS.UserModel.ICell m_ConclusionCell = m_DataRow.CreateCell((int)m_uTestNum + 1);
-          m_ConclusionCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+          m_ConclusionCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
           m_ConclusionCell.SetCellValue("是否合格");
 
           /* 测试日期 */
           NPOI.SS.UserModel.ICell m_TestTimeCell = m_DataRow.CreateCell((int)m_uTestNum + 2);
-          m_TestTimeCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+          m_TestTimeCell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
           m_TestTimeCell.SetCellValue("Time");
 
 
@@ -264,11 +264,11 @@ namespace GALROLOR
               for (int j = 0; j <m_uTestNum+3;j++)
               {
                   NPOI.SS.UserModel.ICell m_cell = m_TestInfoDat.CreateCell(j);
-                  m_cell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+                  m_cell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
                   if (m_uColor[j] == 1)
                   {
                        m_cell.CellStyle = style;
-                       m_cell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+                       m_cell.CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
                   }
                   m_cell.SetCellValue(m_sText[j]);
               }
@@ -433,6 +433,7 @@ namespace GALROLOR
 
           AutoServerTimer.Elapsed += new System.Timers.ElapsedEventHandler(AutoScanComPort);
           AutoServerTimer.AutoReset = false;
+          AutoServerTimer.SynchronizingObject = this;
           AutoServerTimer.Enabled = true;
       }
 
@@ -441,9 +442,9 @@ namespace GALROLOR
 
           bool m_bIsConnect = false;
           Control.CheckForIllegalCrossThreadCalls = false;
-          ProgressDlg m_tProgresWnd = new ProgressDlg(this);
+          AutoCheck m_tProgresWnd = new AutoCheck(this);
           m_tProgresWnd.ShowDialog();
-          m_bIsConnect=m_tProgresWnd.m_bIsConnectFlag;
+          m_bIsConnect=m_tProgresWnd.m_bIsFinishFlag;
           m_bTimeOutStartFlag = false;
           m_tProgresWnd.Dispose();
 

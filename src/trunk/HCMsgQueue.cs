@@ -128,3 +128,30 @@ namespace HCMsgQueueSpace
         }
     }
 }
+
+namespace HCMsgQueueSpace
+{
+    public class MsgNode
+    {
+        public byte[] m_cDataBuf;
+        public uint m_uLen;
+
+        public MsgNode(uint m_uSize)
+        {
+            m_cDataBuf = new byte[m_uSize];
+            m_uLen = 0;
+        }
+    }
+
+    public class CmdNode
+    {
+        public byte[] m_cDataBuf;
+        public uint m_uLen;
+
+        public CmdNode(uint m_uSize)
+        {
+            m_cDataBuf = new byte[m_uSize];
+            m_uLen = 0;
+        }
+    }
+}

@@ -6,4 +6,19 @@ namespace DataDoWith
                 public bool m_bActive;
                 public uint m_uSiteID;
         }
+
+        public enum ThreadState
+        {
+                stRest,
+                stQueryDevice,
+                stDoWithData,
+                stWaitIdle,
+                stExitThread
+        }
+
+        public enum HRTEST
+        {
+                HRNULL,
+                HRTESTING
+        }
 }

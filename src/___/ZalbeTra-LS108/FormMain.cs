@@ -2,7 +2,6 @@ namespace GALROLOR
 {
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
-    using DevComponents.DotNetBar.SuperGrid;
     using Ini;
     using NPOI.HSSF.UserModel;
     using NPOI.HSSF.Util;
@@ -256,7 +255,7 @@ namespace GALROLOR
                     this.DelteDBItemByTime(str);
                     this.DelteListItemByTime(str);
                     this.RefreshDataItem();
-                    this.LessonGridCtrl.InvalidateColumn(cell.ColumnIndex);
+                    this.LessonGridCtrl.InvalidateColumn(this.Contact.Index);
                     this.ResetListItem();
                 }
             }
@@ -400,19 +399,19 @@ namespace GALROLOR
             IFont font2 = wb.CreateFont();
             font2.FontName = "微软雅黑";
             IFont font3 = wb.CreateFont();
-            font3.Color = HSSFColor.BLUE.index;
+            font3.Color = HSSFColor.Blue.Index;
             font3.IsItalic = true;
             font3.FontName = "微软雅黑";
-            style.BorderBottom = NPOI.SS.UserModel.BorderStyle.DOTTED;
-            style.BorderLeft = NPOI.SS.UserModel.BorderStyle.HAIR;
-            style.BorderRight = NPOI.SS.UserModel.BorderStyle.HAIR;
-            style.BorderTop = NPOI.SS.UserModel.BorderStyle.DOTTED;
-            style.BottomBorderColor = HSSFColor.BLUE.index;
-            style.TopBorderColor = HSSFColor.BLUE.index;
-            style.FillForegroundColor = HSSFColor.WHITE.index;
-            style.FillBackgroundColor = HSSFColor.BLUE.index;
-            style.Alignment = NPOI.SS.UserModel.HorizontalAlignment.LEFT;
-            style.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.CENTER;
+            style.BorderBottom = NPOI.SS.UserModel.BorderStyle.Dotted;
+            style.BorderLeft = NPOI.SS.UserModel.BorderStyle.Hair;
+            style.BorderRight = NPOI.SS.UserModel.BorderStyle.Hair;
+            style.BorderTop = NPOI.SS.UserModel.BorderStyle.Dotted;
+            style.BottomBorderColor = HSSFColor.Blue.Index;
+            style.TopBorderColor = HSSFColor.Blue.Index;
+            style.FillForegroundColor = HSSFColor.White.Index;
+            style.FillBackgroundColor = HSSFColor.Blue.Index;
+            style.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
+            style.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
             style.WrapText = true;
             style.Indention = 0;
             switch (str)
@@ -441,7 +440,7 @@ namespace GALROLOR
                         return style;
                     }
                 case stylexls.url:
-                    font3.Underline = 1;
+                    font3.Underline = FontUnderlineType.Single;
                     style.SetFont(font3);
                     return style;
 

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 
 
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
 
-using ZalnoraTransMeterLogNamespace;
 
 using System.Security.Cryptography;
 using NPOI.HSSF.Util;
@@ -1057,6 +1055,59 @@ namespace GALROLOR
 
 		}
         #endregion
+
+		private DevComponents.DotNetBar.DotNetBarManager dotNetBarManager1;
+		private DevComponents.DotNetBar.DockSite barBottomDockSite;
+		private DevComponents.DotNetBar.DockSite barLeftDockSite;
+		private DevComponents.DotNetBar.DockSite barRightDockSite;
+		private DevComponents.DotNetBar.DockSite dockSite8;
+		private DevComponents.DotNetBar.DockSite dockSite5;
+		private DevComponents.DotNetBar.DockSite dockSite6;
+		private DevComponents.DotNetBar.DockSite dockSite7;
+		private DevComponents.DotNetBar.DockSite barTopDockSite;
+		private DevComponents.DotNetBar.PanelEx panelEx1;
+		private DevComponents.DotNetBar.LabelX m_940Lable;
+		private DevComponents.DotNetBar.LabelX m_550Lable;
+		private DevComponents.DotNetBar.LabelX m_850Lable;
+		private DevComponents.DotNetBar.LabelX m_940Block;
+		private DevComponents.DotNetBar.LabelX m_550Block;
+		private DevComponents.DotNetBar.LabelX labelDOWN;
+		private DevComponents.DotNetBar.LabelX labelRT;
+		private DevComponents.DotNetBar.LabelX labelUP;
+		private DevComponents.DotNetBar.LabelX m_850Block;
+		private DevComponents.DotNetBar.LabelX m_940Down;
+		private DevComponents.DotNetBar.LabelX m_550Down;
+		private DevComponents.DotNetBar.LabelX m_850Down;
+		private DevComponents.DotNetBar.LabelX m_940RT;
+		private DevComponents.DotNetBar.LabelX m_550RT;
+		private DevComponents.DotNetBar.LabelX m_850RT;
+		private DevComponents.DotNetBar.LabelX m_940Up;
+		private DevComponents.DotNetBar.LabelX m_550Up;
+		private DevComponents.DotNetBar.LabelX m_850Up;
+		private DevComponents.DotNetBar.PanelEx panelEx2;
+		private DevComponents.DotNetBar.LabelX m_PlayMaterial;
+		private DevComponents.DotNetBar.PanelEx panelEx3;
+		private DevComponents.DotNetBar.LabelX m_TotalNumber;
+		private DevComponents.DotNetBar.LabelX m_SuccessNumber;
+		private DevComponents.DotNetBar.LabelX m_FailNumber;
+		private DevComponents.DotNetBar.LabelX labelTal;
+		private DevComponents.DotNetBar.LabelX labelPSL;
+		private DevComponents.DotNetBar.LabelX labelNGR;
+		private DevComponents.DotNetBar.PanelEx panelEx4;
+		private DevComponents.DotNetBar.ButtonX ExportExcel;
+		private DevComponents.DotNetBar.ButtonX ResetConter;
+		private DevComponents.DotNetBar.ButtonX Counter;
+		private DevComponents.DotNetBar.PanelEx panelEx5;
+		private DevComponents.DotNetBar.Controls.DataGridViewX LessonGridCtrl;
+		private System.Windows.Forms.DataGridViewTextBoxColumn 序号;
+		private System.Windows.Forms.DataGridViewTextBoxColumn Trans550;
+		private System.Windows.Forms.DataGridViewTextBoxColumn Trans850;
+		private System.Windows.Forms.DataGridViewTextBoxColumn Tans940;
+		private System.Windows.Forms.DataGridViewTextBoxColumn PassItem;
+		private System.Windows.Forms.DataGridViewTextBoxColumn TimeItem;
+		private DevComponents.DotNetBar.Controls.DataGridViewButtonXColumn Contact;
+		private System.Windows.Forms.NotifyIcon notifyIcon1;
+		private System.Windows.Forms.DataGridViewTextBoxColumn OperationItem;
 
     }
 }

@@ -7,7 +7,6 @@ using System.IO.Ports;
 
 using HCCommPortLib;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Metro;
 
 namespace GALROLOR
 {

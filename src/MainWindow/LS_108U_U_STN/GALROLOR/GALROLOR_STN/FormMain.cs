@@ -18,6 +18,17 @@ namespace GALROLOR
 
         public static FormMain m_uMainWnd = null;
 
+        public const int MOUSEEVENTF_RIGHTUP = 0x0010;
+        public const int WM_AUTORUN = 0x0400 + 100;
+        public const int WM_SYSCOMMAND = 0x0112;
+        public const int SC_MINIMIZE = 0xF020;
+        public const int SC_MAXIMIZE = 0xF030;
+
+        public SysConfig m_tCurSysConfig = null;
+        public uint m_uSuccessTolNum = 0;
+        public uint m_uFailTolNum = 0;
+        public uint m_uFullCounter = 0;
+
         public enum stylexls
         {
             头,
@@ -213,6 +224,16 @@ namespace GALROLOR
 
         }
         #endregion
+
+        //经窗口消息循环把消息送到WndProc
+        public void PostMessage(IntPtr hWnd, int Msg, int wParam, int lParam)
+        {
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                System.Windows.Forms.Message m = System.Windows.Forms.Message.Create(hWnd, Msg, (IntPtr)wParam, (IntPtr)lParam);
+                WndProc(ref m);
+            }));
+        }
 
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {

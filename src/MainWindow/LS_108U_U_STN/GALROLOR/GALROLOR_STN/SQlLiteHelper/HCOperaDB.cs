@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
 
-using DevComponents;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
