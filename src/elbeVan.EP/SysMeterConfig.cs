@@ -265,7 +265,7 @@ namespace GALROLOR {
             m_tWndForm.Set940nmEnbale(m_tCurConfig.m_uTestItem940 == 1 ? true : false);
             m_bSaveConfig = true;
             m_tWndForm.HidGridColumns();
-            this.Hide();
+            this.Close();
         }
         /// <summary>
         /// Write parameter to ini file in the directory

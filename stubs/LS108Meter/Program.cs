@@ -1,6 +1,7 @@
 // Stand-in for the LS-108 lens transmission meter on the far end of a serial line:
-// answers the search command and streams a reading every 200 ms; readings and the
-// key are set from standard input ("950 500 720", "key").
+// answers the search command and streams a reading every 200 ms while the PC talks to it
+// (answers its readings or searches, within the last second); readings and the key are
+// set from standard input ("950 500 720", "key").
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -12,6 +13,7 @@ class Program
     static readonly object Sync = new object();
     static int t550 = 1000, t850 = 1000, t940 = 1000;
     static bool keyPressed;
+    static int lastHeard = Environment.TickCount - 1000;
     static SerialPort port;
 
     static void Main(string[] args)
@@ -33,10 +35,11 @@ class Program
                 key = keyPressed ? 1 : 0;
                 keyPressed = false;
             }
-            Send(new byte[] {
-                0xAB, 0x28, 0x00, 0x00, 0x00, 0x04, 0x08,
-                (byte)(a >> 8), (byte)a, (byte)(b >> 8), (byte)b,
-                (byte)(c >> 8), (byte)c, (byte)(key >> 8), (byte)key });
+            if (Environment.TickCount - lastHeard < 1000)
+                Send(new byte[] {
+                    0xAB, 0x28, 0x00, 0x00, 0x00, 0x04, 0x08,
+                    (byte)(a >> 8), (byte)a, (byte)(b >> 8), (byte)b,
+                    (byte)(c >> 8), (byte)c, (byte)(key >> 8), (byte)key });
             Thread.Sleep(200);
         }
     }
@@ -80,6 +83,7 @@ class Program
                 continue;
             }
             int n = port.Read(buffer, 0, Math.Min(available, buffer.Length));
+            lastHeard = Environment.TickCount;
             for (int i = 0; i < n; i++)
                 received.Add(buffer[i]);
 
