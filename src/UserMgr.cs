@@ -40,7 +40,7 @@ namespace GALROLOR
         //选中用户
         private void UserGrid_SelectionChanged(object sender, EventArgs e)
         {
-            if (m_UserGrid.CurrentRow == null)
+            if (m_UserGrid.CurrentRow == null || m_UserGrid.CurrentRow.Cells[2].Value == null)
                 return;
             int m_iPrivl = int.Parse(m_UserGrid.CurrentRow.Cells[2].Value.ToString());
             m_UserName.Text = m_UserGrid.CurrentRow.Cells[1].Value.ToString();
