@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO.Pipes;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -18,17 +19,43 @@ namespace GALROLOR
         {
             bool m_bCreateNew;
             ProgramStarted = new EventWaitHandle(false, EventResetMode.AutoReset, "GALROLOR_ProgramStarted", out m_bCreateNew);
-            if (!m_bCreateNew)
+            if (!m_bCreateNew || ConnectRunningInstance())
             {
                 //程序已运行: 通知已运行的窗口显示
                 ProgramStarted.Set();
                 return;
             }
+            new Thread(WaitOtherInstance) { IsBackground = true }.Start();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             if (!ShowLoginDlg())
                 return;
             Application.Run(new FormMain());
+        }
+
+        //Mono 的命名事件只在本进程内有效: 另经命名管道通知已运行的程序
+        private static bool ConnectRunningInstance()
+        {
+            try
+            {
+                using (NamedPipeClientStream m_Pipe = new NamedPipeClientStream(".", "GALROLOR_ProgramStarted", PipeDirection.Out))
+                    m_Pipe.Connect(200);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private static void WaitOtherInstance()
+        {
+            while (true)
+            {
+                using (NamedPipeServerStream m_Pipe = new NamedPipeServerStream("GALROLOR_ProgramStarted", PipeDirection.In))
+                    m_Pipe.WaitForConnection();
+                ProgramStarted.Set();
+            }
         }
 
         //检查用户名密码, 成功则记下当前用户
