@@ -414,6 +414,7 @@ namespace GALROLOR
                     m_CommPort.Write(m_cReplayCmd, 8);                                      
 
                     /* 存储数据 */
+                    m_tMsgS = new HCMsgQueueSpace.MsgNode(20);
                     Buffer.BlockCopy(DataBuff, 0, m_tMsgS.m_cDataBuf, 0, m_iLenth);
                     m_tMsgS.m_uLen = (uint)m_iLenth;
                     HCMsgQueueSpace.HCMsgQueue.PutDataIntoQueue(m_tMsgS);

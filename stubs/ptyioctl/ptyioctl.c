@@ -1,12 +1,14 @@
-/* LD_PRELOAD stand-in for a USB-serial adapter's modem-control lines (DTR, RTS, ...)
-   on a pseudo-terminal: where the real ioctl refuses TIOCMGET/SET/BIS/BIC with
-   ENOTTY or EINVAL, the bits are kept in memory and the call succeeds.
+/* LD_PRELOAD stand-in for a USB-serial adapter on a pseudo-terminal: its modem-control
+   lines (DTR, RTS, ...): where the real ioctl refuses TIOCMGET/SET/BIS/BIC with ENOTTY or
+   EINVAL, the bits are kept in memory and the call succeeds; and its writes, which the
+   adapter has sent at once: flushing the output (TCOFLUSH) leaves them to the other end.
    Build: gcc -shared -fPIC -o libptyioctl.so ptyioctl.c -ldl */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
+#include <termios.h>
 
 static int modem_bits;
 
@@ -35,4 +37,9 @@ int ioctl(int fd, unsigned long request, ...)
         }
     }
     return rc;
+}
+
+int tcflush(int fd, int queue)
+{
+    return queue == TCOFLUSH ? 0 : ioctl(fd, TCFLSH, queue == TCIOFLUSH ? TCIFLUSH : queue);
 }
