@@ -143,15 +143,10 @@ namespace HCMsgQueueSpace
         }
     }
 
-    public class CmdNode
+    public class CmdNode : MsgNode
     {
-        public byte[] m_cDataBuf;
-        public uint m_uLen;
-
-        public CmdNode(uint m_uSize)
+        public CmdNode(uint m_uSize) : base(m_uSize)
         {
-            m_cDataBuf = new byte[m_uSize];
-            m_uLen = 0;
         }
     }
 }

@@ -55,7 +55,6 @@ namespace DevComponents.DotNetBar
             this.manager = manager;
         }
 
-        public int Count => bars.Count;
         public Bar this[int index] => bars[index];
         public Bar this[string name] => bars.Find(bar => bar.Name == name);
 
