@@ -19,6 +19,8 @@ namespace GALROLOR
         public uint m_uFailNum;
         public uint m_uTotalNum;
         public float m_uWaveOffset;
+
+        public SysConfig Clone() { return (SysConfig)MemberwiseClone(); }
     }
 
     /* 测试结果通知 */

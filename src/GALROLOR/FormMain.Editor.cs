@@ -275,7 +275,7 @@ namespace GALROLOR
               i++;
           }
          
-          using (System.IO.FileStream fs = System.IO.File.OpenWrite(FileName))
+          using (System.IO.FileStream fs = System.IO.File.Create(FileName))
           {
               workbook.Write(fs);//向打开的这个xls文件中写入数据
                  DevComponents.DotNetBar.MessageBoxEx.UseSystemLocalizedString = true;

@@ -59,7 +59,7 @@ namespace GALROLOR {
         /// <param name="m_tMainForm"></param>
         public SysMeterConfig(ref SysConfig m_tCurSet, FormMain m_tMainForm) {
             InitializeComponent();
-            m_tCurConfig = m_tCurSet;
+            m_tCurConfig = m_tCurSet.Clone();
             m_tWndForm = m_tMainForm;
         }
         /// <summary>
@@ -131,12 +131,16 @@ namespace GALROLOR {
             if (m_940Check.Checked)
                 m_tCurConfig.m_uTestItem940 = 1;
             else m_tCurConfig.m_uTestItem940 = 0;
-            this.m_tCurConfig.m_uWaveLimitUp550 = Single.Parse(m_550Up.Text);
-            this.m_tCurConfig.m_uWaveLimitUp850 = Single.Parse(m_850Up.Text);
-            this.m_tCurConfig.m_uWaveLimitUp940 = Single.Parse(m_940Up.Text);
-            this.m_tCurConfig.m_uWaveLimitDown550 = Single.Parse(m_550Down.Text);
-            this.m_tCurConfig.m_uWaveLimitDown850 = Single.Parse(m_850Down.Text);
-            this.m_tCurConfig.m_uWaveLimitDown940 = Single.Parse(m_940Down.Text);
+            if (!Single.TryParse(m_550Up.Text, out this.m_tCurConfig.m_uWaveLimitUp550) || !Single.TryParse(m_850Up.Text, out this.m_tCurConfig.m_uWaveLimitUp850)
+                || !Single.TryParse(m_940Up.Text, out this.m_tCurConfig.m_uWaveLimitUp940)) {
+                DevComponents.DotNetBar.MessageBoxEx.Show("无效的上限值,范围0-100!", "参数设置", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            if (!Single.TryParse(m_550Down.Text, out this.m_tCurConfig.m_uWaveLimitDown550) || !Single.TryParse(m_850Down.Text, out this.m_tCurConfig.m_uWaveLimitDown850)
+                || !Single.TryParse(m_940Down.Text, out this.m_tCurConfig.m_uWaveLimitDown940)) {
+                DevComponents.DotNetBar.MessageBoxEx.Show("无效的下限值,范围0-100!", "参数设置", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             DevComponents.DotNetBar.MessageBoxEx.UseSystemLocalizedString = true;
             if (m_550Check.Checked) {
                 ++EnbaleItem;
@@ -260,6 +264,7 @@ namespace GALROLOR {
                 return;
             }
             SaveIniConfig();
+            m_tWndForm.m_tCurSysConfig = m_tCurConfig.Clone();
             m_tWndForm.Set850nmEnbale(m_tCurConfig.m_uTestItem850 == 1 ? true : false);
             m_tWndForm.Set550nmEnbale(m_tCurConfig.m_uTestItem550 == 1 ? true : false);
             m_tWndForm.Set940nmEnbale(m_tCurConfig.m_uTestItem940 == 1 ? true : false);
@@ -297,7 +302,7 @@ namespace GALROLOR {
         /// <param name="value"></param>
         /// <returns></returns>
         public static bool IsNumeric(string value) {
-            return System.Text.RegularExpressions.Regex.IsMatch(value, @"^[+-]?\d*[.]?\d*$");
+            return System.Text.RegularExpressions.Regex.IsMatch(value, @"^[+-]?\d{1,9}$");
         }
 
         private void m_850Check_CheckedChanged(object sender, System.EventArgs e) {
@@ -354,6 +359,7 @@ namespace GALROLOR {
             m_tCurConfig.m_uTotalNum = 100;
             m_tCurConfig.m_uWaveOffset = 1;
             SaveIniConfig();
+            m_tWndForm.m_tCurSysConfig = m_tCurConfig.Clone();
             m_tWndForm.Set850nmEnbale(m_tCurConfig.m_uTestItem850 == 1 ? true : false);
             m_tWndForm.Set550nmEnbale(m_tCurConfig.m_uTestItem550 == 1 ? true : false);
             m_tWndForm.Set940nmEnbale(m_tCurConfig.m_uTestItem940 == 1 ? true : false);

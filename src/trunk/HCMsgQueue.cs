@@ -58,6 +58,8 @@ namespace HCMsgQueueSpace
 
         public static void PutDataIntoQueue(MsgNode m_tCurMsgQueue)
         {
+            if ((m_uQueueIn + 1) % BUFFERSIZE == m_uQueueOut)
+                return;
             m_tMsgQueue[m_uQueueIn] = m_tCurMsgQueue;
             m_uQueueIn++;
             if (m_uQueueIn >= BUFFERSIZE)
@@ -82,6 +84,8 @@ namespace HCMsgQueueSpace
 
         public static void PutFastCmdIntoQueue(CmdNode m_tCurMsgQueue)
         {
+            if ((m_uCmdFastQueueIn + 1) % BUFFERSIZE == m_uCmdFastQueueOut)
+                return;
             m_tCmdFastQueue[m_uCmdFastQueueIn] = m_tCurMsgQueue;
             m_uCmdFastQueueIn++;
             if (m_uCmdFastQueueIn >= BUFFERSIZE)
@@ -105,6 +109,8 @@ namespace HCMsgQueueSpace
         }
         public static void PutCmdIntoQueue(CmdNode m_tCurMsgQueue)
         {
+            if ((m_uCmdQueueIn + 1) % BUFFERSIZE == m_uCmdQueueOut)
+                return;
             m_tCmdQueue[m_uCmdQueueIn] = m_tCurMsgQueue;
             m_uCmdQueueIn++;
             if (m_uCmdQueueIn >= BUFFERSIZE)

@@ -29,6 +29,9 @@ namespace GALROLOR.Tests
             SetIni("TESTUP550", "85", "TESTDOWN550", "15", "TESTUP850", "80", "TESTDOWN850", "20", "TESTUP940", "70", "TESTDOWN940", "30");
             Db(16, "2026-01-01 10:00:01");
             Db(1, "2026-01-01 10:00:02");
+            Create();
+            Assert.Equal(new[] { "85", "15", "80", "20" }, new[] { "m_550Up", "m_550Down", "m_850Up", "m_850Down" }.Select(Text));
+            F.Dispose();
             Open();
             Assert.Equal(new[] { 85f, 15, 80, 20, 70, 30 }.Select(Limit),
                 new[] { "m_550Up", "m_550Down", "m_850Up", "m_850Down", "m_940Up", "m_940Down" }.Select(Text));
@@ -226,7 +229,7 @@ namespace GALROLOR.Tests
             Db(16, "2026-01-01 10:00:01");
             Db(1, "2026-01-01 10:00:02", "95.0");
             string file = Path.Combine(Path.GetTempPath(), "galrolor-test.xls");
-            File.Delete(file);
+            File.WriteAllBytes(file, new byte[1 << 20]);
             Open();
             using (var d = new Dlg((g, f) => f.GetType().Name == "DialogForm" && g.Post(f, () =>
             {
@@ -235,7 +238,7 @@ namespace GALROLOR.Tests
             })))
             {
                 Click(F, "ExportExcel");
-                Assert.Equal(new[] { "导出Excel文件成功!" }, d.Msgs);
+                Assert.Collection(d.Msgs, m => Assert.Contains(file + "\" already exists", m), m => Assert.Equal("导出Excel文件成功!", m));
             }
             HSSFWorkbook wb;
             using (var s = File.OpenRead(file))
@@ -253,6 +256,7 @@ namespace GALROLOR.Tests
             Assert.Equal(string.Join("|", "1", V(50), V(60), V(70), "合格", "2026-01-01 10:00:01"), R(9));
             Assert.Equal(string.Join("|", "2", V(95), V(60), V(70), "不合格", "2026-01-01 10:00:02"), R(10));
             Assert.Equal(10, sheet.LastRowNum);
+            Assert.True(new FileInfo(file).Length < 1 << 20, "the old file's bytes are left at the end");
         }
 
         [Fact]
@@ -389,8 +393,15 @@ namespace GALROLOR.Tests
             Open(port: true);
             M.Send(Meter.Frame(950, 500, 720));
             Until(() => Text("m_550RT") == P1(950), "the loop running");
+            M.Send(Meter.Frame(950, 500, 720, 1));
+            Until(() => F.m_uFailTolNum == 1, "NG sounding");
             var p = F.m_CommPort;
+            var log = new StringWriter();
+            var stdout = Console.Out;
+            Console.SetOut(log);
             F.Close();
+            Console.SetOut(stdout);
+            Assert.Contains("NetThread Is Exit", log.ToString());
             Pump(200);
             Assert.False(p.Opened);
             HCMsgQueue.PutDataIntoQueue(new MsgNode(20));

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using DataDoWith;
+using HCMsgQueueSpace;
 using Xunit;
 
 namespace GALROLOR.Tests
@@ -83,14 +84,19 @@ namespace GALROLOR.Tests
         [InlineData("上限值不能小于下限值!", "m_550Up=5")]
         [InlineData("无效的上限值,范围0-100!", "m_850Up=101")]
         [InlineData("无效的下限值,范围0-100!", "m_940Down=-1")]
+        [InlineData("无效的上限值,范围0-100!", "m_850Up=")]
+        [InlineData("无效的下限值,范围0-100!", "m_550Down=x")]
         [InlineData("至少要选择一个测试波长!", "m_550Check=0", "m_850Check=0", "m_940Check=0")]
         [InlineData("合格判定次数必须为正整数!", "m_PassNum=0")]
         [InlineData("不合格判定次数必须为正整数!", "m_FailNum=x")]
+        [InlineData("结束判定次数必须为正整数!", "m_EndNum=1.5")]
         [InlineData("无效判定次数,结束判定次数>合格判定次数,结束判定次数>不合格判定次数!", "m_AutoTriger=1", "m_EndNum=3")]
         public void The_parameter_dialog_refuses_bad_values_and_saves_nothing(string message, params string[] set)
         {
             Open();
             string ini = File.ReadAllText(Ini);
+            string Config() => string.Join(",", typeof(SysConfig).GetFields().Select(f => f.GetValue(F.m_tCurSysConfig)));
+            string config = Config();
             bool saved = true;
             using (var d = new Dlg((g, f) => f is SysMeterConfig s && g.Post(s, () =>
             {
@@ -105,6 +111,33 @@ namespace GALROLOR.Tests
             }
             Assert.False(saved);
             Assert.Equal(ini, File.ReadAllText(Ini));
+            Assert.Equal(config, Config());
+        }
+
+        delegate bool Take<T>(ref T node);
+
+        static uint[] Fill<T>(Action<T> put, Take<T> take, Func<T> node) where T : MsgNode
+        {
+            for (uint i = 0; i < 20; i++)
+            {
+                T n = node();
+                n.m_uLen = i;
+                put(n);
+            }
+            T got = node();
+            var lens = new System.Collections.Generic.List<uint>();
+            while (take(ref got))
+                lens.Add(got.m_uLen);
+            return lens.ToArray();
+        }
+
+        [Fact]
+        public void A_full_queue_keeps_its_unread_entries()
+        {
+            var kept = Enumerable.Range(0, 19).Select(i => (uint)i);
+            Assert.Equal(kept, Fill<MsgNode>(HCMsgQueue.PutDataIntoQueue, HCMsgQueue.GetDataFromQueue, () => new MsgNode(20)));
+            Assert.Equal(kept, Fill<CmdNode>(HCMsgQueue.PutCmdIntoQueue, HCMsgQueue.GetCmdFromQueue, () => new CmdNode(20)));
+            Assert.Equal(kept, Fill<CmdNode>(HCMsgQueue.PutFastCmdIntoQueue, HCMsgQueue.GetFastCmdFromQueue, () => new CmdNode(20)));
         }
 
         [Fact]

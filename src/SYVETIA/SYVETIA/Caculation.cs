@@ -53,7 +53,6 @@ namespace DataDoWith
                 return;
             m_hKillThreadEvent.Set();
             System.Threading.Thread.Sleep(20);
-            m_hThreadKilledEvent.Set();
             m_hThreadKilledEvent.WaitOne(-1);
         }
 
