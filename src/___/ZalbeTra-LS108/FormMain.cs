@@ -470,12 +470,12 @@ namespace GALROLOR
 
         private void ShowConfig()
         {
-            this.m_550Up.Text = this.m_tCurSysConfig.m_uWaveLimitUp550.ToString();
-            this.m_550RT.Text = "0";
-            this.m_550Down.Text = this.m_tCurSysConfig.m_uWaveLimitDown550.ToString();
             this.m_850Up.Text = this.m_tCurSysConfig.m_uWaveLimitUp850.ToString();
             this.m_850RT.Text = "0";
             this.m_850Down.Text = this.m_tCurSysConfig.m_uWaveLimitDown850.ToString();
+            this.m_550Up.Text = this.m_tCurSysConfig.m_uWaveLimitUp550.ToString();
+            this.m_550RT.Text = "0";
+            this.m_550Down.Text = this.m_tCurSysConfig.m_uWaveLimitDown550.ToString();
             this.m_940Up.Text = this.m_tCurSysConfig.m_uWaveLimitUp940.ToString();
             this.m_940RT.Text = "0";
             this.m_940Down.Text = this.m_tCurSysConfig.m_uWaveLimitDown940.ToString();
