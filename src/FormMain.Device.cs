@@ -252,8 +252,8 @@ namespace GALROLOR
                   else
                       m_uColor[y++] = 0;
               }
-              m_sText[x++] = m_temp.m_bPass==0x10?"合格":"不合格";
-              if (m_temp.m_bPass == 0x10)
+              m_sText[x++] = m_temp.m_bPass==TEST_PASS?"合格":"不合格";
+              if (m_temp.m_bPass == TEST_PASS)
                  m_uColor[y++] = 0;
               else
                  m_uColor[y++] = 1;
@@ -384,7 +384,7 @@ namespace GALROLOR
             m_dLastTickCount = System.Environment.TickCount;
             if (DataBuff[0] != 0xAB)
                 return;
-            if (DataBuff[1] == (byte)MOUSEEVENTF_RIGHTUP)
+            if (DataBuff[1] == 0x10)
                 m_iLenth = 8;
             if (DataBuff[1] == 0x28)
                 m_iLenth = 17;
@@ -394,7 +394,7 @@ namespace GALROLOR
                 return;
             }
             /* 进入设备界面 */
-            if (DataBuff[0] == 0xAB && DataBuff[1] == (byte)MOUSEEVENTF_RIGHTUP)
+            if (DataBuff[0] == 0xAB && DataBuff[1] == 0x10)
             {
                 if (m_tComDataMgr != null)
                 {
@@ -589,7 +589,7 @@ namespace GALROLOR
               m_TotalNumber.Text = m_uStatus.m_uTotalNum.ToString();
               m_SuccessNumber.Text = m_uStatus.m_uPassNum.ToString();
               m_FailNumber.Text = m_uStatus.m_uFailNum.ToString();
-              SetItemToList(m_uStatus.m_uTotalNum, m_uStatus.m_fValueA, m_uStatus.m_fValueB, m_uStatus.m_fValueC, MOUSEEVENTF_RIGHTUP, false);
+              SetItemToList(m_uStatus.m_uTotalNum, m_uStatus.m_fValueA, m_uStatus.m_fValueB, m_uStatus.m_fValueC, TEST_PASS, false);
           }
           else
           {
@@ -618,7 +618,7 @@ namespace GALROLOR
               m_TotalNumber.Text = m_uStatus.m_uTotalNum.ToString();
               m_SuccessNumber.Text = m_uStatus.m_uPassNum.ToString();
               m_FailNumber.Text = m_uStatus.m_uFailNum.ToString();
-              SetItemToList(m_uStatus.m_uTotalNum, m_uStatus.m_fValueA, m_uStatus.m_fValueB, m_uStatus.m_fValueC, MOUSEEVENTF_RIGHTUP, false);
+              SetItemToList(m_uStatus.m_uTotalNum, m_uStatus.m_fValueA, m_uStatus.m_fValueB, m_uStatus.m_fValueC, TEST_PASS, false);
           }
           else
           {
@@ -646,7 +646,7 @@ namespace GALROLOR
               m_TotalNumber.Text = m_uStatus.m_uTotalNum.ToString();
               m_SuccessNumber.Text = m_uStatus.m_uPassNum.ToString();
               m_FailNumber.Text = m_uStatus.m_uFailNum.ToString();
-              SetItemToList(m_uStatus.m_uTotalNum, m_uStatus.m_fValueA, m_uStatus.m_fValueB, m_uStatus.m_fValueC, MOUSEEVENTF_RIGHTUP, false);
+              SetItemToList(m_uStatus.m_uTotalNum, m_uStatus.m_fValueA, m_uStatus.m_fValueB, m_uStatus.m_fValueC, TEST_PASS, false);
           }
           else
           {

@@ -204,7 +204,7 @@ namespace GALROLOR
                     {
                         item.m_bPass = byte.Parse(dataSet.Tables[0].Rows[i]["Tst_Pass"].ToString());
                     }
-                    if (item.m_bPass == 16)
+                    if (item.m_bPass == TEST_PASS)
                     {
                         m_uSuccessNum++;
                     }
@@ -334,7 +334,7 @@ namespace GALROLOR
                 string str3;
                 if (data.m_fTestValueA != 255f)
                 {
-                    str = string.Format("{0:P1}", (float)(data.m_fTestValueA / 100f));
+                    str = string.Format("{0:P1}", data.m_fTestValueA / 100f);
                 }
                 else
                 {
@@ -342,7 +342,7 @@ namespace GALROLOR
                 }
                 if (data.m_fTestValueB != 255f)
                 {
-                    str2 = string.Format("{0:P1}", (float)(data.m_fTestValueB / 100f));
+                    str2 = string.Format("{0:P1}", data.m_fTestValueB / 100f);
                 }
                 else
                 {
@@ -350,7 +350,7 @@ namespace GALROLOR
                 }
                 if (data.m_fTestValueC != 255f)
                 {
-                    str3 = string.Format("{0:P1}", (float)(data.m_fTestValueC / 100f));
+                    str3 = string.Format("{0:P1}", data.m_fTestValueC / 100f);
                 }
                 else
                 {
@@ -374,8 +374,8 @@ namespace GALROLOR
                 {
                     dataGridViewRow.Cells[3].Style.ForeColor = Color.Red;
                 }
-                dataGridViewRow.Cells[4].Value = (data.m_bPass == 16) ? "合格" : "不合格";
-                if (data.m_bPass != 16)
+                dataGridViewRow.Cells[4].Value = (data.m_bPass == TEST_PASS) ? "合格" : "不合格";
+                if (data.m_bPass != TEST_PASS)
                 {
                     dataGridViewRow.Cells[4].Style.ForeColor = Color.Red;
                 }

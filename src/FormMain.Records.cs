@@ -18,7 +18,7 @@ namespace GALROLOR
 
         public static FormMain m_uMainWnd = null;
 
-        public const int MOUSEEVENTF_RIGHTUP = 0x0010;
+        public const int TEST_PASS = 0x0010;
         public const int WM_AUTORUN = 0x0400 + 100;
         public const int WM_SYSCOMMAND = 0x0112;
         public const int SC_MINIMIZE = 0xF020;
@@ -66,7 +66,7 @@ namespace GALROLOR
                 m_sTestResultC = string.Format("{0:P1}", m_fCaptureValueC / 100);
             }
 
-            if (m_bIsPass == 0x10)
+            if (m_bIsPass == TEST_PASS)
                 m_sTestPass = "合格";
             else
                 m_sTestPass = "不合格";
@@ -84,7 +84,7 @@ namespace GALROLOR
             m_tItemRow.Cells[6].Value = "删除";
             m_tItemRow.Cells[6].Tag = m_uPointer;
 
-            if(m_bIsPass != MOUSEEVENTF_RIGHTUP)
+            if(m_bIsPass != TEST_PASS)
             {
                 if ((m_bIsPass & 0x01) == 0x01)
                     m_tItemRow.Cells[1].Style.ForeColor = Color.Red;
@@ -152,7 +152,7 @@ namespace GALROLOR
                 if (m_TempItem.m_cDateTm == m_sTime)
                 {
                     //删除成功
-                    if (m_TempItem.m_bPass == 0x10)
+                    if (m_TempItem.m_bPass == TEST_PASS)
                         m_uSuccessTolNum = (m_uSuccessTolNum <= 0) ? 0 : --m_uSuccessTolNum;
                     else
                         m_uFailTolNum = (m_uFailTolNum <= 0) ? 0 : --m_uFailTolNum;

@@ -119,7 +119,7 @@ namespace DataDoWith
                 if (m_uMainWnd.m_uFullCounter == 1)
                 {
                     m_tResultStatus = GALROLOR.ResultStatus.Empty;
-                    m_tResultStatus.m_uAction = 132;
+                    m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uFullIndex;
                     m_tResultStatus.m_uResult = 0;
                     m_tResultStatus.m_uReson = 4;
                     if (m_uMainWnd.NotifyBackFun != null)
@@ -132,8 +132,8 @@ namespace DataDoWith
             else m_uMainWnd.m_uFullCounter = 0;
             switch (dwMsgCode)
             {
-                case (UInt32)0x10: DoWithFunCode0x10Value(); break;
-                case (UInt32)0x28: DoWithFunCode0x28Value(pData, m_uLength, ref pConfig); /*实时上报透射比数据接收上报结果*/break;
+                case 0x10: DoWithFunCode0x10Value(); break;
+                case 0x28: DoWithFunCode0x28Value(pData, m_uLength, ref pConfig); /*实时上报透射比数据接收上报结果*/break;
             }
             return HRTEST.HRTESTING;
         }
@@ -142,7 +142,7 @@ namespace DataDoWith
         public void DoWithFunCode0x10Value()
         {
             m_tResultStatus = GALROLOR.ResultStatus.Empty;
-            m_tResultStatus.m_uAction = 128;
+            m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uDtcIn;
             m_tResultStatus.m_uResult = 0;
             m_tResultStatus.m_uReson = 0;
             if (m_uMainWnd.NotifyBackFun != null)
@@ -172,10 +172,10 @@ namespace DataDoWith
         {
 
             m_tResultStatus = GALROLOR.ResultStatus.Empty;
-            m_tResultStatus.m_uAction = 144; //返回实时值
-            m_tResultStatus.m_fValueA = (float)m_uValueA;
-            m_tResultStatus.m_fValueB = (float)m_uValueB;
-            m_tResultStatus.m_fValueC = (float)m_uValueC;
+            m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uRtValue; //返回实时值
+            m_tResultStatus.m_fValueA = m_uValueA;
+            m_tResultStatus.m_fValueB = m_uValueB;
+            m_tResultStatus.m_fValueC = m_uValueC;
             m_tResultStatus.m_uResult = 1;
             m_tResultStatus.m_uReson = 0;
             if (m_uMainWnd.NotifyBackFun != null)
@@ -192,7 +192,7 @@ namespace DataDoWith
 
             if (m_fValue1 == 1000 && m_fValue2 == 1000 && m_fValue3 == 1000)
             {
-                m_tResultStatus.m_uAction = 130;
+                m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uPlaySign;
                 m_tResultStatus.m_uResult = 0;
                 m_tResultStatus.m_uReson = 0;
                 m_lStartCount = 0;
@@ -211,7 +211,7 @@ namespace DataDoWith
             else if (m_fValue1 < 960 || m_fValue2 < 960 || m_fValue3 < 960)
             {
 
-                m_tResultStatus.m_uAction = 129;
+                m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uDtcOut;
                 m_tResultStatus.m_uResult = 0;
                 m_tResultStatus.m_uReson = 0;
                 m_lStartCount++;
@@ -419,10 +419,10 @@ namespace DataDoWith
             if (LimitValueCheckIsOK(m_fValueA / 10, m_fValueB / 10, m_fValueC / 10, ref pConfig,ref m_bFailStatus) == true)
             {
                 m_uMainWnd.m_uSuccessTolNum++;
-                m_tResultStatus.m_uAction = 1;
+                m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uKeyPass;
                 m_tResultStatus.m_uResult = 1;
                 m_tResultStatus.m_uReson = 1;
-                m_tResultStatus.m_uTestStatus = 16;
+                m_tResultStatus.m_uTestStatus = GALROLOR.FormMain.TEST_PASS;
                 m_tResultStatus.m_uFailNum = m_uMainWnd.m_uFailTolNum;
                 m_tResultStatus.m_uPassNum = m_uMainWnd.m_uSuccessTolNum;
                 m_tResultStatus.m_uTotalNum = m_uMainWnd.m_uSuccessTolNum + m_uMainWnd.m_uFailTolNum;
@@ -435,7 +435,7 @@ namespace DataDoWith
             else
             {
                 m_uMainWnd.m_uFailTolNum++;
-                m_tResultStatus.m_uAction = 1;
+                m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uKeyPass;
                 m_tResultStatus.m_uResult = 0;
                 m_tResultStatus.m_uReson = 2;
                 m_tResultStatus.m_uFailNum = m_uMainWnd.m_uFailTolNum;
@@ -466,13 +466,13 @@ namespace DataDoWith
             if (LimitValueCheckIsOK(m_fValueA / 10, m_fValueB / 10, m_fValueC / 10, ref pConfig, ref m_bFailStatus) == true)
             {
                 m_uMainWnd.m_uSuccessTolNum++;
-                m_tResultStatus.m_uAction = 2;
+                m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uMousePass;
                 m_tResultStatus.m_uResult = 1;
                 m_tResultStatus.m_uReson = 1;
                 m_tResultStatus.m_uFailNum = m_uMainWnd.m_uFailTolNum;
                 m_tResultStatus.m_uPassNum = m_uMainWnd.m_uSuccessTolNum;
                 m_tResultStatus.m_uTotalNum = m_uMainWnd.m_uSuccessTolNum + m_uMainWnd.m_uFailTolNum;
-                m_tResultStatus.m_uTestStatus = 16;
+                m_tResultStatus.m_uTestStatus = GALROLOR.FormMain.TEST_PASS;
                 m_tResultStatus.m_fValueA = m_fValueA / 10;
                 m_tResultStatus.m_fValueB = m_fValueB / 10;
                 m_tResultStatus.m_fValueC = m_fValueC / 10;
@@ -482,7 +482,7 @@ namespace DataDoWith
             else
             {
                 m_uMainWnd.m_uFailTolNum++;
-                m_tResultStatus.m_uAction = 2;
+                m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uMousePass;
                 m_tResultStatus.m_uResult = 0;
                 m_tResultStatus.m_uReson = 2;
                 m_tResultStatus.m_uFailNum = m_uMainWnd.m_uFailTolNum;
@@ -519,7 +519,7 @@ namespace DataDoWith
             if (pConfig.m_uPassNum < 2 && m_bIsOK)
             {
                 m_uMainWnd.m_uSuccessTolNum++;
-                m_tResultStatus.m_uAction = 3;
+                m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uAutoPass;
                 m_tResultStatus.m_uResult = 1;
                 m_tResultStatus.m_uReson = 1;
                 m_tResultStatus.m_uFailNum = m_uMainWnd.m_uFailTolNum;
@@ -528,7 +528,7 @@ namespace DataDoWith
                 m_tResultStatus.m_fValueA = m_fValueA / 10;
                 m_tResultStatus.m_fValueB = m_fValueB / 10;
                 m_tResultStatus.m_fValueC = m_fValueC / 10;
-                m_tResultStatus.m_uTestStatus = 16;
+                m_tResultStatus.m_uTestStatus = GALROLOR.FormMain.TEST_PASS;
                 m_bIsPermitTestFlag = false;
                 Beep(523, 600);
                 if (m_uMainWnd.NotifyBackFun != null)
@@ -546,14 +546,14 @@ namespace DataDoWith
                 {
                     if (i >= pConfig.m_uPassNum)
                     {
-                        m_tResultStatus.m_uAction = 3;
+                        m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uAutoPass;
                         m_tResultStatus.m_uResult = 1;
                         m_tResultStatus.m_uReson = 1;
                         m_uMainWnd.m_uSuccessTolNum++;
                         m_tResultStatus.m_uFailNum = m_uMainWnd.m_uFailTolNum;
                         m_tResultStatus.m_uPassNum = m_uMainWnd.m_uSuccessTolNum;
                         m_tResultStatus.m_uTotalNum = m_uMainWnd.m_uSuccessTolNum + m_uMainWnd.m_uFailTolNum;
-                        m_tResultStatus.m_uTestStatus = 16;
+                        m_tResultStatus.m_uTestStatus = GALROLOR.FormMain.TEST_PASS;
                         m_tResultStatus.m_fValueA = m_fValueA / 10;
                         m_tResultStatus.m_fValueB = m_fValueB / 10;
                         m_tResultStatus.m_fValueC = m_fValueC / 10;
@@ -583,7 +583,7 @@ namespace DataDoWith
 
                     if (i >= pConfig.m_uFailNum)
                     {
-                        m_tResultStatus.m_uAction = 3;
+                        m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uAutoPass;
                         m_tResultStatus.m_uResult = 0;
                         m_tResultStatus.m_uReson = 2;
                         m_uMainWnd.m_uFailTolNum++;
@@ -631,11 +631,11 @@ namespace DataDoWith
         {
             if (m_uCheckTotalNum >= pConfig.m_uTotalNum)
             {
-                m_tResultStatus.m_uAction = 3;
+                m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uAutoPass;
                 if (m_uStatus == 1)
                 {
                     m_uMainWnd.m_uSuccessTolNum++;
-                    m_tResultStatus.m_uTestStatus = 16;
+                    m_tResultStatus.m_uTestStatus = GALROLOR.FormMain.TEST_PASS;
                 }
                 else
                 {
@@ -673,7 +673,7 @@ namespace DataDoWith
             if (m_uMainWnd.m_bTimeOutStartFlag != true) return;
             if ((System.Environment.TickCount - m_uMainWnd.m_dLastTickCount) > 5 * 1000)
             {
-                m_tResultStatus.m_uAction = 145;
+                m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uLinkFail;
                 m_tResultStatus.m_uResult = 0;
                 m_tResultStatus.m_uReson = 0;
                 if (null != m_uMainWnd.NotifyBackFun) m_uMainWnd.NotifyBackFun(ref m_tResultStatus);
@@ -692,7 +692,7 @@ namespace DataDoWith
         public void LEDCommSucessNotify()
         {
             m_tResultStatus = GALROLOR.ResultStatus.Empty;
-            m_tResultStatus.m_uAction = 146;
+            m_tResultStatus.m_uAction = (byte)GALROLOR.ActionEvent.m_uLinkSucess;
             if (m_uMainWnd.NotifyBackFun != null)
             {
                 m_uMainWnd.NotifyBackFun(ref m_tResultStatus);
