@@ -23,16 +23,16 @@ namespace GALROLOR
         {
             if (m_bEnable)
             {
-                LabelItem item = (LabelItem)this.dotNetBarManager1.Bars["barBottom"].Items["lStatus"];
-                item.Image = Properties.Resources.Success;
-                ButtonItem subItem = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[2];
-                subItem.Enabled = true;
-                ButtonItem item3 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[0];
-                item3.Enabled = false;
-                ButtonItem item4 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[1];
-                item4.Enabled = false;
-                ButtonItem item5 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[4];
-                item5.Text = "连接串口:" + this.m_sComPortTip;
+                LabelItem labelComStatus = (LabelItem)this.dotNetBarManager1.Bars["barBottom"].Items["lStatus"];
+                labelComStatus.Image = Properties.Resources.Success;
+                ButtonItem shutPortItem = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[2];
+                shutPortItem.Enabled = true;
+                ButtonItem manualDeviceItem = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[0];
+                manualDeviceItem.Enabled = false;
+                ButtonItem autoCheckItem = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[1];
+                autoCheckItem.Enabled = false;
+                ButtonItem comPortItem = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[4];
+                comPortItem.Text = "连接串口:" + this.m_sComPortTip;
                 this.PlayDeviceStatus();
                 if (this.m_tCurSysConfig.m_uTestItem550 == 1)
                 {
@@ -56,16 +56,16 @@ namespace GALROLOR
             else
             {
                 this.m_sComPortTip = "无";
-                LabelItem item2 = (LabelItem)this.dotNetBarManager1.Bars["barBottom"].Items["lStatus"];
-                item2.Image = Properties.Resources.Fail;
-                ButtonItem item6 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[2];
-                item6.Enabled = false;
-                ButtonItem item7 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[0];
-                item7.Enabled = true;
-                ButtonItem item8 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[1];
-                item8.Enabled = true;
-                ButtonItem item9 = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[4];
-                item9.Text = "连接串口:" + this.m_sComPortTip;
+                LabelItem labelComStatus = (LabelItem)this.dotNetBarManager1.Bars["barBottom"].Items["lStatus"];
+                labelComStatus.Image = Properties.Resources.Fail;
+                ButtonItem shutPortItem = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[2];
+                shutPortItem.Enabled = false;
+                ButtonItem manualDeviceItem = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[0];
+                manualDeviceItem.Enabled = true;
+                ButtonItem autoCheckItem = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[1];
+                autoCheckItem.Enabled = true;
+                ButtonItem comPortItem = (ButtonItem)this.dotNetBarManager1.Bars[0].Items[0].SubItems[4];
+                comPortItem.Text = "连接串口:" + this.m_sComPortTip;
                 if (this.m_tCurSysConfig.m_uTestItem550 == 1)
                 {
                     this.m_550RT.BackgroundStyle.BackColor = Color.Gray;
@@ -163,24 +163,24 @@ namespace GALROLOR
             this.m_tCurSysConfig.m_uTotalNum = ushort.Parse(file.IniReadValue("TESTCURCONFIG", "TESTTOTALNUM"));
         }
 
-        public bool ReadListItemFromsSqlLite(ref List<ExcelData> m_ExeclList, ref uint m_uSuccessNum, ref uint m_uFailNum)
+        public bool ReadListItemFromSQLite(ref List<ExcelData> m_ExeclList, ref uint m_uSuccessNum, ref uint m_uFailNum)
         {
-            bool flag = false;
+            bool m_bHaveItem = false;
             if (m_ExeclList == null)
             {
-                return flag;
+                return m_bHaveItem;
             }
             m_ExeclList.Clear();
             HCOperaDB db = new HCOperaDB();
-            uint num = 1;
+            uint m_uIndex = 1;
             DataSet dataSet = db.QueryDataItem();
             if (dataSet == null)
             {
-                return flag;
+                return m_bHaveItem;
             }
             if (dataSet.Tables.Count <= 0)
             {
-                return flag;
+                return m_bHaveItem;
             }
             if (dataSet.Tables[0].Rows.Count > 0)
             {
@@ -216,17 +216,17 @@ namespace GALROLOR
                     {
                         item.m_cDateTm = dataSet.Tables[0].Rows[i]["Tst_Tm"].ToString();
                     }
-                    item.m_uNO = num;
-                    num++;
+                    item.m_uNO = m_uIndex;
+                    m_uIndex++;
                     m_ExeclList.Add(item);
-                    flag = true;
+                    m_bHaveItem = true;
                 }
                 this.m_FailNumber.Text = m_uFailNum.ToString();
                 this.m_SuccessNumber.Text = m_uSuccessNum.ToString();
                 this.m_TotalNumber.Text = (m_uFailNum + m_uSuccessNum).ToString();
-                return flag;
+                return m_bHaveItem;
             }
-            return flag;
+            return m_bHaveItem;
         }
 
         private void XBttonCellPaint(object sender, BeforeCellPaintEventArgs e)
@@ -243,7 +243,7 @@ namespace GALROLOR
             DataGridViewButtonXCell cell = this.LessonGridCtrl.CurrentCell as DataGridViewButtonXCell;
             if (cell != null)
             {
-                string str = "";
+                string m_sTime = "";
                 DataGridViewRow row = this.LessonGridCtrl.Rows[cell.RowIndex];
                 if (!row.IsNewRow)
                 {
@@ -251,9 +251,9 @@ namespace GALROLOR
                     {
                         this.LessonGridCtrl.Rows.Remove(row);
                     }
-                    str = row.Cells[5].Value.ToString();
-                    this.DelteDBItemByTime(str);
-                    this.DelteListItemByTime(str);
+                    m_sTime = row.Cells[5].Value.ToString();
+                    this.DelteDBItemByTime(m_sTime);
+                    this.DelteListItemByTime(m_sTime);
                     this.RefreshDataItem();
                     this.LessonGridCtrl.InvalidateColumn(this.Contact.Index);
                     this.ResetListItem();
@@ -263,18 +263,18 @@ namespace GALROLOR
 
         public void ResetListItem()
         {
-            int num2;
+            int m_iItemCount;
             int rowCount = this.LessonGridCtrl.RowCount;
             if (rowCount > 1)
             {
-                num2 = this.LessonGridCtrl.RowCount - 1;
+                m_iItemCount = this.LessonGridCtrl.RowCount - 1;
             }
             else
             {
-                num2 = 0;
+                m_iItemCount = 0;
             }
             int index = 0;
-            while (index < num2)
+            while (index < m_iItemCount)
             {
                 this.LessonGridCtrl.Rows[index].Cells[0].Value = (index + 1).ToString();
                 index++;
@@ -311,57 +311,47 @@ namespace GALROLOR
             for (int i = 0; i < 7; i++)
             {
                 this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 this.LessonGridCtrl.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
                 this.LessonGridCtrl.Columns[i].ReadOnly = false;
-                this.LessonGridCtrl.Columns[i].ReadOnly = true;
-                this.LessonGridCtrl.Columns[i].ReadOnly = true;
-                this.LessonGridCtrl.Columns[i].ReadOnly = true;
-                this.LessonGridCtrl.Columns[i].ReadOnly = true;
                 this.LessonGridCtrl.Columns[i].ReadOnly = true;
                 this.LessonGridCtrl.Columns[i].ReadOnly = false;
             }
             this.LessonGridCtrl.Rows.Clear();
             foreach (ExcelData data in m_ExeclList)
             {
-                string str;
-                string str2;
-                string str3;
+                string m_sTestResultA;
+                string m_sTestResultB;
+                string m_sTestResultC;
                 if (data.m_fTestValueA != 255f)
                 {
-                    str = string.Format("{0:P1}", data.m_fTestValueA / 100f);
+                    m_sTestResultA = string.Format("{0:P1}", data.m_fTestValueA / 100f);
                 }
                 else
                 {
-                    str = "--";
+                    m_sTestResultA = "--";
                 }
                 if (data.m_fTestValueB != 255f)
                 {
-                    str2 = string.Format("{0:P1}", data.m_fTestValueB / 100f);
+                    m_sTestResultB = string.Format("{0:P1}", data.m_fTestValueB / 100f);
                 }
                 else
                 {
-                    str2 = "--";
+                    m_sTestResultB = "--";
                 }
                 if (data.m_fTestValueC != 255f)
                 {
-                    str3 = string.Format("{0:P1}", data.m_fTestValueC / 100f);
+                    m_sTestResultC = string.Format("{0:P1}", data.m_fTestValueC / 100f);
                 }
                 else
                 {
-                    str3 = "--";
+                    m_sTestResultC = "--";
                 }
                 DataGridViewRow dataGridViewRow = new DataGridViewRow();
                 dataGridViewRow.CreateCells(this.LessonGridCtrl);
                 dataGridViewRow.Cells[0].Value = data.m_uNO;
-                dataGridViewRow.Cells[1].Value = str;
-                dataGridViewRow.Cells[2].Value = str2;
-                dataGridViewRow.Cells[3].Value = str3;
+                dataGridViewRow.Cells[1].Value = m_sTestResultA;
+                dataGridViewRow.Cells[2].Value = m_sTestResultB;
+                dataGridViewRow.Cells[3].Value = m_sTestResultC;
                 if ((data.m_bPass & 1) == 1)
                 {
                     dataGridViewRow.Cells[1].Style.ForeColor = Color.Red;
@@ -503,24 +493,22 @@ namespace GALROLOR
             if (m_ExeclList != null)
             {
                 DateTime now = DateTime.Now;
-                string s = "";
-                string format = "GM{0:D4}{1:D2}{2:D2}{3:D2}{4:D2}.xls";
-                string fileName = string.Format(format, new object[] { now.Year, now.Month, now.Day, now.Hour, now.Minute });
+                string m_sSavePath = "";
+                string fileName = string.Format("GM{0:D4}{1:D2}{2:D2}{3:D2}{4:D2}.xls", now.Year, now.Month, now.Day, now.Hour, now.Minute);
                 SaveFileDialog dialog = new SaveFileDialog();
                 dialog.Filter = "All Files(*.xls)|*.xls";
                 dialog.FileName = fileName;
-                DialogResult result = dialog.ShowDialog();
-                if (result == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    s = dialog.FileName;
+                    m_sSavePath = dialog.FileName;
                 }
                 else
                 {
-                    s = "";
+                    m_sSavePath = "";
                 }
-                if (!string.IsNullOrEmpty(s))
+                if (!string.IsNullOrEmpty(m_sSavePath))
                 {
-                    this.CreateExcel(ref m_ExeclList, s, ref Program.m_tUser, ref this.m_tCurSysConfig, this.m_uSuccessTolNum, this.m_uFailTolNum);
+                    this.CreateExcel(ref m_ExeclList, m_sSavePath, ref Program.m_tUser, ref this.m_tCurSysConfig, this.m_uSuccessTolNum, this.m_uFailTolNum);
                 }
             }
         }

@@ -184,40 +184,40 @@ namespace GALROLOR
             if (Program.m_tUser.m_iUsrRole == 0)
             {
                 //删除数据
-                ButtonItem DeleteButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[0].SubItems[3];
-                DeleteButton.Enabled = false;
+                ButtonItem UserCfgButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[0].SubItems[3];
+                UserCfgButton.Enabled = false;
                 ButtonItem ConfigButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[1];
                 ConfigButton.Enabled = false;
             }
             if ((Program.m_tUser.m_iUsrRole & 0x01) == 0x01)
             {
                 //删除数据
-                ButtonItem DeleteButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[0].SubItems[3];
-                DeleteButton.Enabled = false;
+                ButtonItem UserCfgButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[0].SubItems[3];
+                UserCfgButton.Enabled = false;
                 ButtonItem ConfigButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[1];
                 ConfigButton.Enabled = false;
             }
             if ((Program.m_tUser.m_iUsrRole & 0x02) == 0x02)
             {
                 //删除数据
-                ButtonItem DeleteButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[0].SubItems[3];
-                DeleteButton.Enabled = false;
+                ButtonItem UserCfgButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[0].SubItems[3];
+                UserCfgButton.Enabled = false;
                 ButtonItem ConfigButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[1];
                 ConfigButton.Enabled = true;
             }
             if ((Program.m_tUser.m_iUsrRole & 0x03) == 0x03)
             {
                 //删除数据
-                ButtonItem DeleteButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[0].SubItems[3];
-                DeleteButton.Enabled = false;
+                ButtonItem UserCfgButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[0].SubItems[3];
+                UserCfgButton.Enabled = false;
                 ButtonItem ConfigButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[1];
                 ConfigButton.Enabled = true;
             }
             if(Program.m_tUser.m_sUsrIDShow == "admin" || Program.m_tUser.m_sUsrIDShow == "888888")
             {
                 //删除数据
-                ButtonItem DeleteButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[0].SubItems[3];
-                DeleteButton.Enabled = true;
+                ButtonItem UserCfgButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[0].SubItems[3];
+                UserCfgButton.Enabled = true;
                 ButtonItem ConfigButton = (ButtonItem)dotNetBarManager1.Bars[0].Items[1];
                 ConfigButton.Enabled = true;
             }

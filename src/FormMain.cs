@@ -62,7 +62,7 @@ namespace GALROLOR
                 false);
 
             m_tCurSysConfig = new SysConfig();
-            ReadListItemFromsSqlLite(ref m_ExeclList, ref m_uSuccessTolNum, ref m_uFailTolNum);
+            ReadListItemFromSQLite(ref m_ExeclList, ref m_uSuccessTolNum, ref m_uFailTolNum);
             LoadItemToSuperGrid(ref m_ExeclList);
 
             ReadIniConfig();
