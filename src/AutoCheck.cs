@@ -152,7 +152,7 @@ namespace GALROLOR
                     break;
                 }
                 //超过1秒未收到回应则，判断写入购超时
-                if ((DateTime.Now.Subtract(m_cStartScanTime).TotalMilliseconds) > (double)1000)
+                if ((DateTime.Now.Subtract(m_cStartScanTime).TotalMilliseconds) > 1000)
                 {
                     if (serialPort.IsOpen) 
                         serialPort.Close();
@@ -191,7 +191,7 @@ namespace GALROLOR
             StatusLable.Text = "";
             m_bIsFinishFlag = false;
             //设置进度条初值
-            PrgssItem.Maximum = (int)m_uScanComItemNum;
+            PrgssItem.Maximum = m_uScanComItemNum;
             PrgssItem.Value = 0;
             PrgssItem.Step = 1;
             //开始扫描
@@ -203,8 +203,8 @@ namespace GALROLOR
                 m_sCurComPort = ComItemList.Items[i].ToString();
                 if (CheckComPortIsPass(m_sCurComPort))
                 {
-                    worker.ReportProgress(((int)m_uScanComItemNum));
-                    PrgssItem.Value = ((int)m_uScanComItemNum);
+                    worker.ReportProgress(m_uScanComItemNum);
+                    PrgssItem.Value = m_uScanComItemNum;
                     m_bIsFinishFlag = true;
                     break;
                 }

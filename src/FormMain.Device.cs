@@ -521,15 +521,15 @@ namespace GALROLOR
             m_PlayMaterial.Text = "测试中";
           if (m_tCurSysConfig.m_uTestMode == 1)
           m_PlayMaterial.Text = "测试";
-          m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(220)))), ((int)(((byte)(192)))));
-          m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+          m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(192, 220, 192);
+          m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
       }
        /* 显示PLAY状态 */
       public void PlayDeviceStatus()
       {
           m_PlayMaterial.Text = "放料";
-          m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-          m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+          m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(0, 255, 255);
+          m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
       }
        /* 达到极限 */
       public void ShowFullMaxLimit()
@@ -584,8 +584,8 @@ namespace GALROLOR
           if (m_uStatus.m_uResult == 1)
           {
               m_PlayMaterial.Text = "PASS";
-              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(0)))));
-              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(0, 255, 0);
+              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
               m_TotalNumber.Text = m_uStatus.m_uTotalNum.ToString();
               m_SuccessNumber.Text = m_uStatus.m_uPassNum.ToString();
               m_FailNumber.Text = m_uStatus.m_uFailNum.ToString();
@@ -594,8 +594,8 @@ namespace GALROLOR
           else
           {
               m_PlayMaterial.Text = "NG";
-              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(255, 0, 0);
+              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
               m_TotalNumber.Text = m_uStatus.m_uTotalNum.ToString();
               m_SuccessNumber.Text = m_uStatus.m_uPassNum.ToString();
               m_FailNumber.Text = m_uStatus.m_uFailNum.ToString();
@@ -613,8 +613,8 @@ namespace GALROLOR
           if (m_uStatus.m_uResult == 1)
           {
               m_PlayMaterial.Text = "PASS";
-              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(0)))));
-              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(0, 255, 0);
+              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
               m_TotalNumber.Text = m_uStatus.m_uTotalNum.ToString();
               m_SuccessNumber.Text = m_uStatus.m_uPassNum.ToString();
               m_FailNumber.Text = m_uStatus.m_uFailNum.ToString();
@@ -623,8 +623,8 @@ namespace GALROLOR
           else
           {
               m_PlayMaterial.Text = "NG";
-              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(255, 0, 0);
+              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
               m_TotalNumber.Text = m_uStatus.m_uTotalNum.ToString();
               m_SuccessNumber.Text = m_uStatus.m_uPassNum.ToString();
               m_FailNumber.Text = m_uStatus.m_uFailNum.ToString();
@@ -641,8 +641,8 @@ namespace GALROLOR
           if (m_uStatus.m_uResult == 1)
           {
               m_PlayMaterial.Text = "PASS";
-              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(0)))));
-              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(0, 255, 0);
+              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
               m_TotalNumber.Text = m_uStatus.m_uTotalNum.ToString();
               m_SuccessNumber.Text = m_uStatus.m_uPassNum.ToString();
               m_FailNumber.Text = m_uStatus.m_uFailNum.ToString();
@@ -651,8 +651,8 @@ namespace GALROLOR
           else
           {
               m_PlayMaterial.Text = "NG";
-              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+              m_PlayMaterial.BackColor = System.Drawing.Color.FromArgb(255, 0, 0);
+              m_PlayMaterial.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
               m_TotalNumber.Text = m_uStatus.m_uTotalNum.ToString();
               m_SuccessNumber.Text = m_uStatus.m_uPassNum.ToString();
               m_FailNumber.Text = m_uStatus.m_uFailNum.ToString();

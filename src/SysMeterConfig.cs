@@ -44,7 +44,7 @@ namespace GALROLOR {
         private DevComponents.DotNetBar.Controls.CheckBoxX m_940Check;
         private DevComponents.DotNetBar.Controls.CheckBoxX m_850Check;
         private DevComponents.DotNetBar.Controls.CheckBoxX m_550Check;
-        private ButtonX buttonX1;
+        private ButtonX DefaultConfig;
         public SysConfig m_tCurConfig = null;
         public FormMain m_tWndForm = null;
         public bool m_bSaveConfig = false;
@@ -121,7 +121,7 @@ namespace GALROLOR {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void SaveConfig_Click(object sender, System.EventArgs e) {
-            uint EnbaleItem = 0; ;
+            uint EnbaleItem = 0;
             if (m_550Check.Checked)
                 m_tCurConfig.m_uTestItem550 = 1;
             else m_tCurConfig.m_uTestItem550 = 0;
@@ -265,9 +265,9 @@ namespace GALROLOR {
             }
             SaveIniConfig();
             m_tWndForm.m_tCurSysConfig = m_tCurConfig.Clone();
-            m_tWndForm.Set850nmEnbale(m_tCurConfig.m_uTestItem850 == 1 ? true : false);
-            m_tWndForm.Set550nmEnbale(m_tCurConfig.m_uTestItem550 == 1 ? true : false);
-            m_tWndForm.Set940nmEnbale(m_tCurConfig.m_uTestItem940 == 1 ? true : false);
+            m_tWndForm.Set850nmEnbale(m_tCurConfig.m_uTestItem850 == 1);
+            m_tWndForm.Set550nmEnbale(m_tCurConfig.m_uTestItem550 == 1);
+            m_tWndForm.Set940nmEnbale(m_tCurConfig.m_uTestItem940 == 1);
             m_bSaveConfig = true;
             m_tWndForm.HidGridColumns();
             this.Close();
@@ -276,25 +276,25 @@ namespace GALROLOR {
         /// Write parameter to ini file in the directory
         /// </summary>
         private void SaveIniConfig() {
-            IniFile TtestIni = new IniFile(AppDomain.CurrentDomain.BaseDirectory + "SystemConfig.ini");
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTITEM550", m_tCurConfig.m_uTestItem550.ToString());
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTITEM850", m_tCurConfig.m_uTestItem850.ToString());
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTITEM940", m_tCurConfig.m_uTestItem940.ToString());
+            IniFile ConfigIni = new IniFile(AppDomain.CurrentDomain.BaseDirectory + "SystemConfig.ini");
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTITEM550", m_tCurConfig.m_uTestItem550.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTITEM850", m_tCurConfig.m_uTestItem850.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTITEM940", m_tCurConfig.m_uTestItem940.ToString());
 
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTUP550", m_tCurConfig.m_uWaveLimitUp550.ToString());
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTDOWN550", m_tCurConfig.m_uWaveLimitDown550.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTUP550", m_tCurConfig.m_uWaveLimitUp550.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTDOWN550", m_tCurConfig.m_uWaveLimitDown550.ToString());
 
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTUP850", m_tCurConfig.m_uWaveLimitUp850.ToString());
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTDOWN850", m_tCurConfig.m_uWaveLimitDown850.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTUP850", m_tCurConfig.m_uWaveLimitUp850.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTDOWN850", m_tCurConfig.m_uWaveLimitDown850.ToString());
 
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTUP940", m_tCurConfig.m_uWaveLimitUp940.ToString());
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTDOWN940", m_tCurConfig.m_uWaveLimitDown940.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTUP940", m_tCurConfig.m_uWaveLimitUp940.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTDOWN940", m_tCurConfig.m_uWaveLimitDown940.ToString());
 
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTMODE", m_tCurConfig.m_uTestMode.ToString());
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTPASSNUM", m_tCurConfig.m_uPassNum.ToString());
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTFAILNUM", m_tCurConfig.m_uFailNum.ToString());
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTOFFSETV", m_tCurConfig.m_uWaveOffset.ToString());
-            TtestIni.IniWriteValue("TESTCURCONFIG", "TESTTOTALNUM", m_tCurConfig.m_uTotalNum.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTMODE", m_tCurConfig.m_uTestMode.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTPASSNUM", m_tCurConfig.m_uPassNum.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTFAILNUM", m_tCurConfig.m_uFailNum.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTOFFSETV", m_tCurConfig.m_uWaveOffset.ToString());
+            ConfigIni.IniWriteValue("TESTCURCONFIG", "TESTTOTALNUM", m_tCurConfig.m_uTotalNum.ToString());
         }
         /// <summary>
         /// 判断字符串是不是数字
@@ -338,7 +338,7 @@ namespace GALROLOR {
             }
         }
 
-        private void buttonX1_Click(object sender, EventArgs e) {
+        private void DefaultConfig_Click(object sender, EventArgs e) {
             DevComponents.DotNetBar.MessageBoxEx.UseSystemLocalizedString = true;
             if (DevComponents.DotNetBar.MessageBoxEx.Show("重新配置参数将会清除历史数据!", "系统提示", MessageBoxButtons.OKCancel,
                 MessageBoxIcon.Question) == DialogResult.Cancel) {
@@ -360,9 +360,9 @@ namespace GALROLOR {
             m_tCurConfig.m_uWaveOffset = 1;
             SaveIniConfig();
             m_tWndForm.m_tCurSysConfig = m_tCurConfig.Clone();
-            m_tWndForm.Set850nmEnbale(m_tCurConfig.m_uTestItem850 == 1 ? true : false);
-            m_tWndForm.Set550nmEnbale(m_tCurConfig.m_uTestItem550 == 1 ? true : false);
-            m_tWndForm.Set940nmEnbale(m_tCurConfig.m_uTestItem940 == 1 ? true : false);
+            m_tWndForm.Set850nmEnbale(m_tCurConfig.m_uTestItem850 == 1);
+            m_tWndForm.Set550nmEnbale(m_tCurConfig.m_uTestItem550 == 1);
+            m_tWndForm.Set940nmEnbale(m_tCurConfig.m_uTestItem940 == 1);
             m_bSaveConfig = true;
             m_tWndForm.HidGridColumns();
             InitDlgConfig(ref m_tCurConfig);
@@ -409,7 +409,7 @@ namespace GALROLOR {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SysMeterConfig));
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.CounterConfig = new DevComponents.DotNetBar.Controls.GroupPanel();
-            this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
+            this.DefaultConfig = new DevComponents.DotNetBar.ButtonX();
             this.labelX16 = new DevComponents.DotNetBar.LabelX();
             this.labelX15 = new DevComponents.DotNetBar.LabelX();
             this.labelX14 = new DevComponents.DotNetBar.LabelX();
@@ -466,7 +466,7 @@ namespace GALROLOR {
             // 
             this.CounterConfig.CanvasColor = System.Drawing.SystemColors.Control;
             this.CounterConfig.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.CounterConfig.Controls.Add(this.buttonX1);
+            this.CounterConfig.Controls.Add(this.DefaultConfig);
             this.CounterConfig.Controls.Add(this.labelX16);
             this.CounterConfig.Controls.Add(this.labelX15);
             this.CounterConfig.Controls.Add(this.labelX14);
@@ -518,18 +518,18 @@ namespace GALROLOR {
             this.CounterConfig.TabIndex = 2;
             this.CounterConfig.Text = "计数设置";
             // 
-            // buttonX1
+            // DefaultConfig
             // 
-            this.buttonX1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.buttonX1.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueWithBackground;
-            this.buttonX1.Location = new System.Drawing.Point(120, 265);
-            this.buttonX1.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.buttonX1.Name = "buttonX1";
-            this.buttonX1.Size = new System.Drawing.Size(183, 34);
-            this.buttonX1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.buttonX1.TabIndex = 28;
-            this.buttonX1.Text = "恢复默认设置功能";
-            this.buttonX1.Click += new System.EventHandler(this.buttonX1_Click);
+            this.DefaultConfig.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.DefaultConfig.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueWithBackground;
+            this.DefaultConfig.Location = new System.Drawing.Point(120, 265);
+            this.DefaultConfig.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.DefaultConfig.Name = "DefaultConfig";
+            this.DefaultConfig.Size = new System.Drawing.Size(183, 34);
+            this.DefaultConfig.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.DefaultConfig.TabIndex = 28;
+            this.DefaultConfig.Text = "恢复默认设置功能";
+            this.DefaultConfig.Click += new System.EventHandler(this.DefaultConfig_Click);
             // 
             // labelX16
             // 

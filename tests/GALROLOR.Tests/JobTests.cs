@@ -212,7 +212,7 @@ namespace GALROLOR.Tests
             Assert.False(Grid.Columns[3].Visible);
             Assert.True(Get<Button>(F, "Counter").Enabled);
 
-            using (var d = new Dlg((g, f) => f is SysMeterConfig s && g.Post(s, () => { Click(s, "buttonX1"); s.Close(); })))
+            using (var d = new Dlg((g, f) => f is SysMeterConfig s && g.Post(s, () => { Click(s, "DefaultConfig"); s.Close(); })))
             {
                 Menu("mConfigSet").PerformClick();
             }
