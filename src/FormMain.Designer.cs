@@ -77,7 +77,7 @@ namespace GALROLOR
 			this.ResetConter = new DevComponents.DotNetBar.ButtonX();
 			this.Counter = new DevComponents.DotNetBar.ButtonX();
 			this.panelEx5 = new DevComponents.DotNetBar.PanelEx();
-			this.LessonGridCtrl = new DevComponents.DotNetBar.Controls.DataGridViewX();
+			this.RecordGridCtrl = new DevComponents.DotNetBar.Controls.DataGridViewX();
 			this.序号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.Trans550 = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.Trans850 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -93,7 +93,7 @@ namespace GALROLOR
 			this.panelEx3.SuspendLayout();
 			this.panelEx4.SuspendLayout();
 			this.panelEx5.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.LessonGridCtrl)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.RecordGridCtrl)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// dotNetBarManager1
@@ -917,7 +917,7 @@ namespace GALROLOR
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.panelEx5.CanvasColor = System.Drawing.SystemColors.Control;
 			this.panelEx5.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Metro;
-			this.panelEx5.Controls.Add(this.LessonGridCtrl);
+			this.panelEx5.Controls.Add(this.RecordGridCtrl);
 			this.panelEx5.Location = new System.Drawing.Point(-2, 274);
 			this.panelEx5.Name = "panelEx5";
 			this.panelEx5.Size = new System.Drawing.Size(1100, 321);
@@ -930,16 +930,16 @@ namespace GALROLOR
 			this.panelEx5.TabIndex = 18;
 			this.panelEx5.Text = "panelEx5";
 			// 
-			// LessonGridCtrl
+			// RecordGridCtrl
 			// 
-			this.LessonGridCtrl.Anchor = ((System.Windows.Forms.AnchorStyles)(((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.RecordGridCtrl.Anchor = ((System.Windows.Forms.AnchorStyles)(((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right) 
 				| System.Windows.Forms.AnchorStyles.None)));
-			this.LessonGridCtrl.BackgroundColor = System.Drawing.Color.White;
-			this.LessonGridCtrl.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.LessonGridCtrl.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.LessonGridCtrl.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.RecordGridCtrl.BackgroundColor = System.Drawing.Color.White;
+			this.RecordGridCtrl.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			this.RecordGridCtrl.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.RecordGridCtrl.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.序号,
             this.Trans550,
             this.Trans850,
@@ -954,14 +954,14 @@ namespace GALROLOR
 			dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.ControlText;
 			dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-			this.LessonGridCtrl.DefaultCellStyle = dataGridViewCellStyle1;
-			this.LessonGridCtrl.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
-			this.LessonGridCtrl.Location = new System.Drawing.Point(4, 3);
-			this.LessonGridCtrl.Name = "LessonGridCtrl";
-			this.LessonGridCtrl.RowHeadersWidth = 4;
-			this.LessonGridCtrl.RowTemplate.Height = 30;
-			this.LessonGridCtrl.Size = new System.Drawing.Size(1093, 300);
-			this.LessonGridCtrl.TabIndex = 0;
+			this.RecordGridCtrl.DefaultCellStyle = dataGridViewCellStyle1;
+			this.RecordGridCtrl.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
+			this.RecordGridCtrl.Location = new System.Drawing.Point(4, 3);
+			this.RecordGridCtrl.Name = "RecordGridCtrl";
+			this.RecordGridCtrl.RowHeadersWidth = 4;
+			this.RecordGridCtrl.RowTemplate.Height = 30;
+			this.RecordGridCtrl.Size = new System.Drawing.Size(1093, 300);
+			this.RecordGridCtrl.TabIndex = 0;
 			// 
 			// 序号
 			// 
@@ -1050,7 +1050,7 @@ namespace GALROLOR
 			this.panelEx3.ResumeLayout(false);
 			this.panelEx4.ResumeLayout(false);
 			this.panelEx5.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.LessonGridCtrl)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.RecordGridCtrl)).EndInit();
 			this.ResumeLayout(false);
 
 		}
@@ -1098,7 +1098,7 @@ namespace GALROLOR
 		private DevComponents.DotNetBar.ButtonX ResetConter;
 		private DevComponents.DotNetBar.ButtonX Counter;
 		private DevComponents.DotNetBar.PanelEx panelEx5;
-		private DevComponents.DotNetBar.Controls.DataGridViewX LessonGridCtrl;
+		private DevComponents.DotNetBar.Controls.DataGridViewX RecordGridCtrl;
 		private System.Windows.Forms.DataGridViewTextBoxColumn 序号;
 		private System.Windows.Forms.DataGridViewTextBoxColumn Trans550;
 		private System.Windows.Forms.DataGridViewTextBoxColumn Trans850;

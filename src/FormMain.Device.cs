@@ -674,7 +674,7 @@ namespace GALROLOR
           if (m_ExeclList.Count > 0)
           {
               m_ExeclList.Clear();
-              LessonGridCtrl.Rows.Clear();
+              RecordGridCtrl.Rows.Clear();
               SqlLiteHelper.HCOperaDB m_operadb = new SqlLiteHelper.HCOperaDB();
               m_operadb.DeleteAllDataItem();
               m_uSuccessTolNum = 0;

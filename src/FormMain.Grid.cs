@@ -240,22 +240,22 @@ namespace GALROLOR
 
         private void XButtonClick(object sender, EventArgs e)
         {
-            DataGridViewButtonXCell cell = this.LessonGridCtrl.CurrentCell as DataGridViewButtonXCell;
+            DataGridViewButtonXCell cell = this.RecordGridCtrl.CurrentCell as DataGridViewButtonXCell;
             if (cell != null)
             {
                 string m_sTime = "";
-                DataGridViewRow row = this.LessonGridCtrl.Rows[cell.RowIndex];
+                DataGridViewRow row = this.RecordGridCtrl.Rows[cell.RowIndex];
                 if (!row.IsNewRow)
                 {
                     if (row != null)
                     {
-                        this.LessonGridCtrl.Rows.Remove(row);
+                        this.RecordGridCtrl.Rows.Remove(row);
                     }
                     m_sTime = row.Cells[5].Value.ToString();
                     this.DelteDBItemByTime(m_sTime);
                     this.DelteListItemByTime(m_sTime);
                     this.RefreshDataItem();
-                    this.LessonGridCtrl.InvalidateColumn(this.Contact.Index);
+                    this.RecordGridCtrl.InvalidateColumn(this.Contact.Index);
                     this.ResetListItem();
                 }
             }
@@ -264,10 +264,10 @@ namespace GALROLOR
         public void ResetListItem()
         {
             int m_iItemCount;
-            int rowCount = this.LessonGridCtrl.RowCount;
+            int rowCount = this.RecordGridCtrl.RowCount;
             if (rowCount > 1)
             {
-                m_iItemCount = this.LessonGridCtrl.RowCount - 1;
+                m_iItemCount = this.RecordGridCtrl.RowCount - 1;
             }
             else
             {
@@ -276,14 +276,14 @@ namespace GALROLOR
             int index = 0;
             while (index < m_iItemCount)
             {
-                this.LessonGridCtrl.Rows[index].Cells[0].Value = (index + 1).ToString();
+                this.RecordGridCtrl.Rows[index].Cells[0].Value = (index + 1).ToString();
                 index++;
             }
         }
 
         private void XGridInitialize()
         {
-            DataGridViewButtonXColumn column = this.LessonGridCtrl.Columns[6] as DataGridViewButtonXColumn;
+            DataGridViewButtonXColumn column = this.RecordGridCtrl.Columns[6] as DataGridViewButtonXColumn;
             if (column != null)
             {
                 column.Style = eDotNetBarStyle.OfficeXP;
@@ -303,20 +303,20 @@ namespace GALROLOR
 
         public void LoadItemToSuperGrid(ref List<ExcelData> m_ExeclList)
         {
-            this.LessonGridCtrl.RowHeadersVisible = false;
-            this.LessonGridCtrl.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.LessonGridCtrl.RowsDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            this.RecordGridCtrl.RowHeadersVisible = false;
+            this.RecordGridCtrl.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            this.RecordGridCtrl.RowsDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.XGridInitialize();
-            this.LessonGridCtrl.ReadOnly = true;
+            this.RecordGridCtrl.ReadOnly = true;
             for (int i = 0; i < 7; i++)
             {
-                this.LessonGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                this.LessonGridCtrl.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
-                this.LessonGridCtrl.Columns[i].ReadOnly = false;
-                this.LessonGridCtrl.Columns[i].ReadOnly = true;
-                this.LessonGridCtrl.Columns[i].ReadOnly = false;
+                this.RecordGridCtrl.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.RecordGridCtrl.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+                this.RecordGridCtrl.Columns[i].ReadOnly = false;
+                this.RecordGridCtrl.Columns[i].ReadOnly = true;
+                this.RecordGridCtrl.Columns[i].ReadOnly = false;
             }
-            this.LessonGridCtrl.Rows.Clear();
+            this.RecordGridCtrl.Rows.Clear();
             foreach (ExcelData data in m_ExeclList)
             {
                 string m_sTestResultA;
@@ -347,7 +347,7 @@ namespace GALROLOR
                     m_sTestResultC = "--";
                 }
                 DataGridViewRow dataGridViewRow = new DataGridViewRow();
-                dataGridViewRow.CreateCells(this.LessonGridCtrl);
+                dataGridViewRow.CreateCells(this.RecordGridCtrl);
                 dataGridViewRow.Cells[0].Value = data.m_uNO;
                 dataGridViewRow.Cells[1].Value = m_sTestResultA;
                 dataGridViewRow.Cells[2].Value = m_sTestResultB;
@@ -372,11 +372,11 @@ namespace GALROLOR
                 dataGridViewRow.Cells[5].Value = data.m_cDateTm.ToString();
                 dataGridViewRow.Cells[6].Value = "删除";
                 dataGridViewRow.Cells[6].Tag = data.m_uNO;
-                this.LessonGridCtrl.Rows.Add(dataGridViewRow);
+                this.RecordGridCtrl.Rows.Add(dataGridViewRow);
             }
-            if (this.LessonGridCtrl.Rows.Count > 0)
+            if (this.RecordGridCtrl.Rows.Count > 0)
             {
-                this.LessonGridCtrl.FirstDisplayedScrollingRowIndex = this.LessonGridCtrl.Rows.Count - 1;
+                this.RecordGridCtrl.FirstDisplayedScrollingRowIndex = this.RecordGridCtrl.Rows.Count - 1;
             }
         }
 

@@ -48,9 +48,9 @@ namespace GALROLOR
             float m_fCaptureValueC, byte m_bIsPass, bool m_bIsOverConterTotalFlag)
         {
             DateTime dt = System.DateTime.Now;
-            if (this.LessonGridCtrl == null)
+            if (this.RecordGridCtrl == null)
                 return;
-            int m_iLessonGridCtrlCount = this.LessonGridCtrl.Rows.Count;
+            int m_iLessonGridCtrlCount = this.RecordGridCtrl.Rows.Count;
 
             string m_sTestResultA, m_sTestResultB, m_sTestResultC, m_sTestPass;
             if (m_bIsOverConterTotalFlag)
@@ -74,7 +74,7 @@ namespace GALROLOR
             DataGridViewRow m_tItemRow = new DataGridViewRow();
             if (m_tItemRow == null)
                 return;
-            m_tItemRow.CreateCells(this.LessonGridCtrl);
+            m_tItemRow.CreateCells(this.RecordGridCtrl);
             m_tItemRow.Cells[0].Value = m_iLessonGridCtrlCount;
             m_tItemRow.Cells[1].Value = m_sTestResultA;
             m_tItemRow.Cells[2].Value = m_sTestResultB;
@@ -95,7 +95,7 @@ namespace GALROLOR
                 m_tItemRow.Cells[4].Style.ForeColor = Color.Red;
             }
 
-            this.LessonGridCtrl.Rows.Add(m_tItemRow);
+            this.RecordGridCtrl.Rows.Add(m_tItemRow);
 
             PostMessage(this.Handle, WM_AUTORUN, 1688, 1688);
 
@@ -239,12 +239,12 @@ namespace GALROLOR
         {
             if (m.Msg == WM_AUTORUN)
             {
-                if (this.LessonGridCtrl.Handle == IntPtr.Zero)
+                if (this.RecordGridCtrl.Handle == IntPtr.Zero)
                     return;
 
-                if (this.LessonGridCtrl.Rows.Count > 0)
+                if (this.RecordGridCtrl.Rows.Count > 0)
                 {
-                    this.LessonGridCtrl.FirstDisplayedScrollingRowIndex = this.LessonGridCtrl.Rows.Count - 1;
+                    this.RecordGridCtrl.FirstDisplayedScrollingRowIndex = this.RecordGridCtrl.Rows.Count - 1;
                 }
             }
             else

@@ -80,15 +80,15 @@ namespace GALROLOR
             this.dotNetBarManager1.MenuDropShadow = DevComponents.DotNetBar.eMenuDropShadow.SystemDefault;
             this.dotNetBarManager1.ItemClick += new System.EventHandler(this.ItemClick);
 
-            Bar bar1;
-            bar1 = new Bar("Menu");
-            bar1.Stretch = true;
-            bar1.MenuBar = true;
-            bar1.Style = this.dotNetBarManager1.Style;
-            this.SetMenuColorScheme(bar1.ColorScheme);
+            Bar menuBar;
+            menuBar = new Bar("Menu");
+            menuBar.Stretch = true;
+            menuBar.MenuBar = true;
+            menuBar.Style = this.dotNetBarManager1.Style;
+            this.SetMenuColorScheme(menuBar.ColorScheme);
 
             ButtonItem Item1 = new ButtonItem("mSystemSet", "系统菜单");
-            bar1.Items.Add(Item1);
+            menuBar.Items.Add(Item1);
 
             ButtonItem SubItem = new ButtonItem("mManualDevice", "手动打开设备");
             SubItem.BeginGroup = true;
@@ -114,26 +114,26 @@ namespace GALROLOR
             Item1.SubItems.Add(SubItem);
 
             Item1 = new ButtonItem("mConfigSet", "参数设置");
-            bar1.Items.Add(Item1);
+            menuBar.Items.Add(Item1);
 
-            this.dotNetBarManager1.Bars.Add(bar1);
-            bar1.DockSide = eDockSide.Top;
+            this.dotNetBarManager1.Bars.Add(menuBar);
+            menuBar.DockSide = eDockSide.Top;
 
-            // Bottom dock bar7 -以下为底部工具条界面
-            Bar bar7 = new Bar("BottomBar");
-            bar7.Style = this.dotNetBarManager1.Style;
-            bar7.Name = "barBottom";
-            bar7.Stretch = true;
-            bar7.EqualButtonSize = false;
-            bar7.Width = this.Width;
-            bar7.DisplayMoreItemsOnMenu = true;
-            bar7.BackgroundImage = Resources.background;
-            bar7.BackgroundImagePosition = eBackgroundImagePosition.Tile;
-            this.dotNetBarManager1.Bars.Add(bar7);
-            bar7.DockSide = eDockSide.Bottom;
+            // Bottom dock bar -以下为底部工具条界面
+            Bar bottomBar = new Bar("BottomBar");
+            bottomBar.Style = this.dotNetBarManager1.Style;
+            bottomBar.Name = "barBottom";
+            bottomBar.Stretch = true;
+            bottomBar.EqualButtonSize = false;
+            bottomBar.Width = this.Width;
+            bottomBar.DisplayMoreItemsOnMenu = true;
+            bottomBar.BackgroundImage = Resources.background;
+            bottomBar.BackgroundImagePosition = eBackgroundImagePosition.Tile;
+            this.dotNetBarManager1.Bars.Add(bottomBar);
+            bottomBar.DockSide = eDockSide.Bottom;
 
-            bar7.Width = this.Width - 10;
-            int bottomWidth = bar7.Width - 10;
+            bottomBar.Width = this.Width - 10;
+            int bottomWidth = bottomBar.Width - 10;
             LabelItem labelComStatus = new LabelItem("lStatus", "");
             labelComStatus.PaddingTop = 2;
             labelComStatus.PaddingLeft = labelComStatus.PaddingRight = 0;
@@ -141,7 +141,7 @@ namespace GALROLOR
             labelComStatus.TextAlignment = StringAlignment.Center;
             labelComStatus.ForeColor = Color.FromArgb(247, 222, 156);
             labelComStatus.Image = Resources.Fail;
-            bar7.Items.Add(labelComStatus);
+            bottomBar.Items.Add(labelComStatus);
 
             if (m_bIsBraviZoUser) {
                 LabelItem labelCompany = new LabelItem("lStatusCompany", "Shenzhen Bravizo Technology Co.,LTD");
@@ -150,7 +150,7 @@ namespace GALROLOR
                 labelCompany.Width = bottomWidth / 3;
                 labelCompany.TextAlignment = StringAlignment.Center;
                 labelCompany.ForeColor = Color.FromArgb(255, 255, 255);
-                bar7.Items.Add(labelCompany);
+                bottomBar.Items.Add(labelCompany);
 
                 LabelItem labelLink = new LabelItem("llink", "www.sample-optics.example");
                 labelLink.PaddingTop = 1;
@@ -160,7 +160,7 @@ namespace GALROLOR
                 labelLink.Width = bottomWidth / 3;
                 labelLink.TextAlignment = StringAlignment.Far;
                 labelLink.ForeColor = Color.FromArgb(255, 255, 255);
-                bar7.Items.Add(labelLink);
+                bottomBar.Items.Add(labelLink);
             }
 
             this.dotNetBarManager1.SuspendLayout = false;
@@ -301,7 +301,7 @@ namespace GALROLOR
 
             UIParam.SetMainUIWidthHeight(this.panelEx5.ClientSize.Width, this.panelEx5.ClientSize.Height);
             UIParam.SetMainUIOrgWidthHeight(1235, 360);
-            UIParam.SetUIPoisition(4, 3, 1230, 336, this.LessonGridCtrl);
+            UIParam.SetUIPoisition(4, 3, 1230, 336, this.RecordGridCtrl);
         }
 
         public void FormMain_Load(object sender, EventArgs e)
@@ -355,32 +355,32 @@ namespace GALROLOR
             //550nm Visible
             if (m_tCurSysConfig.m_uTestItem550 == 0)
             {
-                LessonGridCtrl.Columns[1].Visible = false;
+                RecordGridCtrl.Columns[1].Visible = false;
             }
             else 
             {
-                LessonGridCtrl.Columns[1].Visible = true;
-                LessonGridCtrl.Columns[1].FillWeight = m_nFillWeight;
+                RecordGridCtrl.Columns[1].Visible = true;
+                RecordGridCtrl.Columns[1].FillWeight = m_nFillWeight;
             }
             //850nm Visible
             if (m_tCurSysConfig.m_uTestItem850 == 0)
             {
-                LessonGridCtrl.Columns[2].Visible = false;
+                RecordGridCtrl.Columns[2].Visible = false;
             }
             else
             {
-                LessonGridCtrl.Columns[2].Visible = true;
-                LessonGridCtrl.Columns[2].FillWeight = m_nFillWeight;
+                RecordGridCtrl.Columns[2].Visible = true;
+                RecordGridCtrl.Columns[2].FillWeight = m_nFillWeight;
             }
             //940nm Visible
             if (m_tCurSysConfig.m_uTestItem940 == 0)
             {
-                LessonGridCtrl.Columns[3].Visible = false;
+                RecordGridCtrl.Columns[3].Visible = false;
             }
             else
             {
-                LessonGridCtrl.Columns[3].Visible = true;
-                LessonGridCtrl.Columns[3].FillWeight = m_nFillWeight;
+                RecordGridCtrl.Columns[3].Visible = true;
+                RecordGridCtrl.Columns[3].FillWeight = m_nFillWeight;
             }
         }
         ////////////////////////////////////////////////////////////////////

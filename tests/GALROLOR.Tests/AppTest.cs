@@ -267,7 +267,7 @@ namespace GALROLOR.Tests
                 .Invoke(Grid.Rows[row].Cells[6], new object[] { new DataGridViewCellEventArgs(6, row) });
 
         protected string[] Counts => new[] { "m_TotalNumber", "m_SuccessNumber", "m_FailNumber" }.Select(Text).ToArray();
-        protected DataGridView Grid => Get<DataGridView>(F, "LessonGridCtrl");
+        protected DataGridView Grid => Get<DataGridView>(F, "RecordGridCtrl");
         protected List<DataGridViewRow> Rows => Grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
         protected static int Records() => new HCOperaDB().QueryDataItem().Tables[0].Rows.Count;
         protected static void Db(int pass, string time, string a = "50.0", string b = "60.0", string c = "70.0") =>
