@@ -213,7 +213,6 @@ namespace GALROLOR
         //串口回馈
         private void UpdateProgress(object sender, ProgressChangedEventArgs e)
         {
-            int val = e.ProgressPercentage;
             //更新进度条
             if (PrgssItem.Value < PrgssItem.Maximum)
                 PrgssItem.Value += PrgssItem.Step;

@@ -207,7 +207,6 @@ namespace GALROLOR
 
         private void UpdateProgress(object sender, ProgressChangedEventArgs e)
         {
-            int m = e.ProgressPercentage;
         }
 
         //扫描完成

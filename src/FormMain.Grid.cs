@@ -380,18 +380,18 @@ namespace GALROLOR
             }
         }
 
-        private static ICellStyle Getcellstyle(IWorkbook wb, stylexls str)
+        private static ICellStyle Getcellstyle(IWorkbook wb, stylexls xlsStyle)
         {
             ICellStyle style = wb.CreateCellStyle();
-            IFont font = wb.CreateFont();
-            font.FontHeightInPoints = 10;
-            font.FontName = "微软雅黑";
-            IFont font2 = wb.CreateFont();
-            font2.FontName = "微软雅黑";
-            IFont font3 = wb.CreateFont();
-            font3.Color = HSSFColor.Blue.Index;
-            font3.IsItalic = true;
-            font3.FontName = "微软雅黑";
+            IFont headFont = wb.CreateFont();
+            headFont.FontHeightInPoints = 10;
+            headFont.FontName = "微软雅黑";
+            IFont textFont = wb.CreateFont();
+            textFont.FontName = "微软雅黑";
+            IFont urlFont = wb.CreateFont();
+            urlFont.Color = HSSFColor.Blue.Index;
+            urlFont.IsItalic = true;
+            urlFont.FontName = "微软雅黑";
             style.BorderBottom = NPOI.SS.UserModel.BorderStyle.Dotted;
             style.BorderLeft = NPOI.SS.UserModel.BorderStyle.Hair;
             style.BorderRight = NPOI.SS.UserModel.BorderStyle.Hair;
@@ -404,55 +404,55 @@ namespace GALROLOR
             style.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
             style.WrapText = true;
             style.Indention = 0;
-            switch (str)
+            switch (xlsStyle)
             {
                 case stylexls.头:
-                    style.SetFont(font);
+                    style.SetFont(headFont);
                     return style;
 
                 case stylexls.时间:
                     {
                         IDataFormat format = wb.CreateDataFormat();
                         style.DataFormat = format.GetFormat("yyyy/mm/dd");
-                        style.SetFont(font2);
+                        style.SetFont(textFont);
                         return style;
                     }
                 case stylexls.数字:
                     style.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.00");
-                    style.SetFont(font2);
+                    style.SetFont(textFont);
                     return style;
 
                 case stylexls.钱:
                     {
-                        IDataFormat format2 = wb.CreateDataFormat();
-                        style.DataFormat = format2.GetFormat("￥#,##0");
-                        style.SetFont(font2);
+                        IDataFormat format = wb.CreateDataFormat();
+                        style.DataFormat = format.GetFormat("￥#,##0");
+                        style.SetFont(textFont);
                         return style;
                     }
                 case stylexls.url:
-                    font3.Underline = FontUnderlineType.Single;
-                    style.SetFont(font3);
+                    urlFont.Underline = FontUnderlineType.Single;
+                    style.SetFont(urlFont);
                     return style;
 
                 case stylexls.百分比:
                     style.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.00%");
-                    style.SetFont(font2);
+                    style.SetFont(textFont);
                     return style;
 
                 case stylexls.中文大写:
                     {
-                        IDataFormat format3 = wb.CreateDataFormat();
-                        style.DataFormat = format3.GetFormat("[DbNum2][$-804]0");
-                        style.SetFont(font2);
+                        IDataFormat format = wb.CreateDataFormat();
+                        style.DataFormat = format.GetFormat("[DbNum2][$-804]0");
+                        style.SetFont(textFont);
                         return style;
                     }
                 case stylexls.科学计数法:
                     style.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.00E+00");
-                    style.SetFont(font2);
+                    style.SetFont(textFont);
                     return style;
 
                 case stylexls.默认:
-                    style.SetFont(font2);
+                    style.SetFont(textFont);
                     return style;
             }
             return style;
