@@ -113,7 +113,7 @@ namespace GALROLOR
         public bool CheckComPortIsPass(string m_sComPort)
         {
             SerialPort serialPort = null;
-       bool restoreRfStatus = false;
+       bool m_bIsFailFlag = false;
             //创建串口
             serialPort = new SerialPort(m_sComPort, 9600, Parity.None, 8, StopBits.One);
             serialPort.ReadBufferSize = 256;//串口读缓存区大小
@@ -127,11 +127,11 @@ namespace GALROLOR
                 }
                 catch (Exception)
                 {
-             restoreRfStatus = true;
+             m_bIsFailFlag = true;
                 }
          finally
          {
-          if (restoreRfStatus)
+          if (m_bIsFailFlag)
            serialPort.Close();
                }
             }
