@@ -137,45 +137,53 @@ namespace GALROLOR
             }
             if (!serialPort.IsOpen)
      return false;
-            //如果串口打开则向该串口写入
-            serialPort.Write(m_cSearchCommand, 0, 11);
-            serialPort.DiscardInBuffer();  // 清空输入缓冲区
-            serialPort.DiscardOutBuffer(); // 清空输出缓冲区
-            //开启等待串口写入超时检测
-            DateTime m_cStartScanTime = DateTime.Now;
-            bool m_bIsOutTimeFlag = true;
-            while (m_bIsOutTimeFlag)
+            try
             {
-                System.Threading.Thread.Sleep(200);     //等待串口写入数据成功
-                if (serialPort.BytesToRead > 0)
+                //如果串口打开则向该串口写入
+                serialPort.Write(m_cSearchCommand, 0, 11);
+                serialPort.DiscardInBuffer();  // 清空输入缓冲区
+                serialPort.DiscardOutBuffer(); // 清空输出缓冲区
+                //开启等待串口写入超时检测
+                DateTime m_cStartScanTime = DateTime.Now;
+                bool m_bIsOutTimeFlag = true;
+                while (m_bIsOutTimeFlag)
                 {
-                    break;
+                    System.Threading.Thread.Sleep(200);     //等待串口写入数据成功
+                    if (serialPort.BytesToRead > 0)
+                    {
+                        break;
+                    }
+                    //超过1秒未收到回应则，判断写入购超时
+                    if ((DateTime.Now.Subtract(m_cStartScanTime).TotalMilliseconds) > 1000)
+                    {
+                        if (serialPort.IsOpen) 
+                            serialPort.Close();
+                        m_bIsOutTimeFlag = false;
+                        return false;
+                    }
                 }
-                //超过1秒未收到回应则，判断写入购超时
-                if ((DateTime.Now.Subtract(m_cStartScanTime).TotalMilliseconds) > 1000)
+                //将数据读取到并关闭串口
+                Byte[] m_Data = new Byte[serialPort.BytesToRead];               //创建缓冲区数组用于读取数据
+                int m_uLength = serialPort.Read(m_Data, 0, m_Data.Length);      //将数据读取到数组中
+                if (serialPort.IsOpen)
                 {
-                    if (serialPort.IsOpen) 
-                        serialPort.Close();
-                    m_bIsOutTimeFlag = false;
-                    return false;
+                    serialPort.Close();
+                    serialPort.Dispose();
+                    System.Threading.Thread.Sleep(2);
                 }
+                //检查数据是否符合标准的设备回应
+                if (m_uLength > 0)
+                {
+                    if (CommConnectCmdIsOK(m_Data,m_uLength)) return true;
+                    else return false;
+                }
+                return false;
             }
-            //将数据读取到并关闭串口
-            Byte[] m_Data = new Byte[serialPort.BytesToRead];               //创建缓冲区数组用于读取数据
-            int m_uLength = serialPort.Read(m_Data, 0, m_Data.Length);      //将数据读取到数组中
-            if (serialPort.IsOpen)
+            catch (Exception)
             {
                 serialPort.Close();
-                serialPort.Dispose();
-                System.Threading.Thread.Sleep(2);
+                return false;
             }
-            //检查数据是否符合标准的设备回应
-            if (m_uLength > 0)
-            {
-                if (CommConnectCmdIsOK(m_Data,m_uLength)) return true;
-                else return false;
-            }
-            return false;
         }
         //线程开始：
         private void DoWork(object sender, DoWorkEventArgs e)
@@ -215,7 +223,7 @@ namespace GALROLOR
         {
             //更新进度条
             if (PrgssItem.Value < PrgssItem.Maximum)
-                PrgssItem.Value += PrgssItem.Step;
+                PrgssItem.Value = Math.Min(PrgssItem.Value + PrgssItem.Step, PrgssItem.Maximum);
         }
         //串口回馈结束
         private void CompletedWork(object sender, RunWorkerCompletedEventArgs e)

@@ -134,49 +134,57 @@ namespace GALROLOR
             if (!m_SerialPort.IsOpen)
                 return false;
 
-            m_SerialPort.Write(m_cSearchCommand, 0, 11);
-
-            m_SerialPort.DiscardInBuffer();
-            m_SerialPort.DiscardOutBuffer();
-
-            //设置超时时间
-            DateTime nowTime = DateTime.Now;
-
-            bool m_bIsRead = true;
-            while (m_bIsRead)
+            try
             {
-                //检测数据
-                Thread.Sleep(500);
-                //有数据检测是否正常
-                if (m_SerialPort.BytesToRead > 0)
-                {
-                    break;
-                }
-                //5S未响应超时
-                else if(DateTime.Now.Subtract(nowTime).TotalMilliseconds > 5000)
-                {
-                    //关闭重新打开
-                    if (m_SerialPort.IsOpen)
-                        m_SerialPort.Close();
-                    m_bIsRead = false;
-                    return false;
-                }
-            }
+                m_SerialPort.Write(m_cSearchCommand, 0, 11);
 
-            Byte[] buffer = new Byte[m_SerialPort.BytesToRead];
-            int readCount = m_SerialPort.Read(buffer, 0, buffer.Length);
+                m_SerialPort.DiscardInBuffer();
+                m_SerialPort.DiscardOutBuffer();
 
-            if (m_SerialPort.IsOpen)
-                m_SerialPort.Close();
-            if (readCount > 0)
-            {
-                if (CommConnectCmdIsOK(buffer, readCount))
-                    return true;
+                //设置超时时间
+                DateTime nowTime = DateTime.Now;
+
+                bool m_bIsRead = true;
+                while (m_bIsRead)
+                {
+                    //检测数据
+                    Thread.Sleep(500);
+                    //有数据检测是否正常
+                    if (m_SerialPort.BytesToRead > 0)
+                    {
+                        break;
+                    }
+                    //5S未响应超时
+                    else if(DateTime.Now.Subtract(nowTime).TotalMilliseconds > 5000)
+                    {
+                        //关闭重新打开
+                        if (m_SerialPort.IsOpen)
+                            m_SerialPort.Close();
+                        m_bIsRead = false;
+                        return false;
+                    }
+                }
+
+                Byte[] buffer = new Byte[m_SerialPort.BytesToRead];
+                int readCount = m_SerialPort.Read(buffer, 0, buffer.Length);
+
+                if (m_SerialPort.IsOpen)
+                    m_SerialPort.Close();
+                if (readCount > 0)
+                {
+                    if (CommConnectCmdIsOK(buffer, readCount))
+                        return true;
+                    else
+                        return false;
+                }
                 else
                     return false;
             }
-            else
+            catch (Exception)
+            {
+                m_SerialPort.Close();
                 return false;
+            }
         }
 
         //扫描线程函数

@@ -287,10 +287,9 @@ namespace GALROLOR
        {
            SysMeterConfig m_configChildWnd = new SysMeterConfig(ref m_tCurSet,this);
            m_configChildWnd.ShowDialog(this);
+           m_configChildWnd.Dispose();
            if (m_configChildWnd.m_bSaveConfig == true)
            {
-               m_configChildWnd.Dispose();
-
                ExportExcelItem();
                ResetConterItem();
            }
@@ -379,7 +378,8 @@ namespace GALROLOR
         {
             if (DataBuff == null || m_iLenth <= 2)
                 return;
-            if (m_CommPort.Opened == false)
+            HCCommPortLib.HCSerialPort m_Port = m_CommPort;
+            if (m_Port == null || m_Port.Opened == false)
                 return;
             m_dLastTickCount = System.Environment.TickCount;
             if (DataBuff[0] != 0xAB)
@@ -411,7 +411,7 @@ namespace GALROLOR
                 if (DataBuff[1] == 0x28)
                 {
                     m_bTimeOutStartFlag = true;   
-                    m_CommPort.Write(m_cReplayCmd, 8);                                      
+                    m_Port.Write(m_cReplayCmd, 8);                                      
 
                     /* 存储数据 */
                     m_tMsgS = new HCMsgQueueSpace.MsgNode(20);

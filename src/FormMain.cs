@@ -284,7 +284,7 @@ namespace GALROLOR
             UIParam.SetMainUIOrgWidthHeight(304, 211);
             UIParam.SetUIPoisition(2, 1, 298, 210, this.m_PlayMaterial);
 
-            UIParam.SetMainUIWidthHeight(this.panelEx3.ClientSize.Width, this.panelEx2.ClientSize.Height);
+            UIParam.SetMainUIWidthHeight(this.panelEx3.ClientSize.Width, this.panelEx3.ClientSize.Height);
             UIParam.SetMainUIOrgWidthHeight(338, 210);
             UIParam.SetUIPoisition(3, 2, 335, 36, this.labelNGR);
             UIParam.SetUIPoisition(3, 36, 335, 33, this.m_FailNumber);
@@ -395,7 +395,7 @@ namespace GALROLOR
                 m_850Up.BackgroundStyle.BackColor = System.Drawing.SystemColors.MenuHighlight;
                 m_850Up.Refresh();
                 m_850RT.BackgroundStyle.BackColor = System.Drawing.Color.Gray;
-                m_850Block.Refresh();
+                m_850RT.Refresh();
                 m_850Down.BackgroundStyle.BackColor = System.Drawing.SystemColors.MenuHighlight;
                 m_850Down.Refresh();
                 m_850Up.Text = m_tCurSysConfig.m_uWaveLimitUp850.ToString("F1") + "%";

@@ -61,11 +61,11 @@ namespace HCCommPortLib
             SerialPort m_Port = (SerialPort)m_Param;
             byte[] m_cFrame = new byte[FRAMESIZE];
             int m_iLength = 0;
-            try
+            while (m_Port == m_SerialPort && m_Port.IsOpen)
             {
-                while (m_Port == m_SerialPort && m_Port.IsOpen)
+                Thread.Sleep(20);
+                try
                 {
-                    Thread.Sleep(20);
                     int m_iCount = m_Port.BytesToRead;
                     if (m_iCount > 0 && m_iLength < FRAMESIZE)
                     {
@@ -74,11 +74,11 @@ namespace HCCommPortLib
                     }
                     if (m_iLength > 0 && m_DataReceive != null)
                         m_DataReceive(this, (byte[])m_cFrame.Clone(), m_iLength);
-                    m_iLength = 0;
                 }
-            }
-            catch (Exception)
-            {
+                catch (Exception)
+                {
+                }
+                m_iLength = 0;
             }
         }
     }

@@ -77,7 +77,7 @@ namespace HCMsgQueueSpace
                 if (m_uQueueOut >= BUFFERSIZE)
                     m_uQueueOut = 0;
                 isHaveNew = true;
-                Trace.WriteLine("Get Out Queue Num Is " + m_uQueueIn.ToString());
+                Trace.WriteLine("Get Out Queue Num Is " + m_uQueueOut.ToString());
             }
             return isHaveNew;
         }
